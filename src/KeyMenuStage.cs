@@ -1,0 +1,65 @@
+/// <summary>
+/// Stage grid of 2 rows by 5: stages 0 to 4 on top, 5 to 9 below.
+/// </summary>
+public class KeyMenuStage : KeyAction {
+	private const float KEY_INTERVAL = 0.25f;
+	private MainDataMenu menu;
+	//---Constructor
+	public KeyMenuStage(){
+	}
+	
+	public void setData(CommonData d) {
+		KeyUseData use	= new KeyUseData();
+		use.interval	= KEY_INTERVAL;
+		use.bHorizontal	= true;
+		use.bVertical	= true;
+		use.bOK			= true;
+		use.bCancel		= true;
+		setData(d.dataKeyMouse, use);
+		menu	= d.dataMenu;
+	}
+
+	protected override void moveSelect(bool loop, int direction) {
+		switch (direction) {
+		// Vertical moves jump by 5 to the other row, wrapping only when loop is set.
+		case 2:
+			if (menu.selectStage < 5) {
+				if (loop) {
+					menu.selectStage += 5;
+				}
+			} else {
+				menu.selectStage -= 5;
+			}
+			break;
+		case 3:
+			if (menu.selectStage >= 5) {
+				if (loop) {
+					menu.selectStage -= 5;
+				}
+			} else {
+				menu.selectStage += 5;
+			}
+			break;
+		case 0:
+			// Horizontal moves stay within a row; with loop, 0 goes to 4 and 5 goes to 9, and
+			// back.
+			if (menu.selectStage == 0 || menu.selectStage == 5) {
+				if (loop) {
+					menu.selectStage += 4;
+				}
+			} else {
+				menu.selectStage--;
+			}
+			break;
+		case 1:
+			if (menu.selectStage == 4 || menu.selectStage == 9) {
+				if (loop) {
+					menu.selectStage -= 4;
+				}
+			} else {
+				menu.selectStage++;
+			}
+			break;
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+/// <summary>
+/// Left column of five staff credits; shows images 0 to 4.
+/// </summary>
+public class MenuStaffMainDataL : MonoBehaviour
+{
+	private	const	int	ITEM_HOWTO_STAFF = 5;	// スタッフの数
+
+	private	float[]	STAFF_Y;
+	public	GameObject	preStaffData;
+	private GameObject[]	gStaffData;
+
+	void	Awake()		{
+
+		// The first row sits higher than the even 0.95 spacing of the rows below it.
+		STAFF_Y = new float[]	{ -0.95f, -2.3f, -3.25f, -4.2f, -5.15f };
+
+		gStaffData = new GameObject[ ITEM_HOWTO_STAFF ];
+		for( int i=0; i < ITEM_HOWTO_STAFF; i++ )	{
+			gStaffData[ i ] = Instantiate( preStaffData ) as GameObject;
+			gStaffData[ i ].transform.parent = transform;
+			gStaffData[ i ].transform.position = new Vector3( -2.8f, STAFF_Y[i], 0f );
+		}
+	}
+	// Use this for initialization
+	void	Start()		{
+		for( int i=0; i < ITEM_HOWTO_STAFF; i++ )	{
+			gStaffData[ i ].SendMessage( "setImage", i );
+		}
+	}
+	// Update is called once per frame
+	void	Update()	{}
+	//------------------------------------------------------------------------
+
+	void	startAnimeStaffDataIn()		{
+		animation.Play( "menu_staff_data_l_in" );
+	}
+
+	void	startAnimeStaffDataOut()		{
+		animation.Play( "menu_staff_data_l_out" );
+	}
+
+}

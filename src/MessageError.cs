@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Gets its behaviour from ImageMonoBehaviour; MessageBox drives it with setImage.
+/// </summary>
+public class MessageError : ImageMonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

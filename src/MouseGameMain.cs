@@ -1,0 +1,247 @@
+using UnityEngine;
+
+/// <summary>
+/// Mouse input for the belt screen: guide and speed buttons, plus picking and swapping foods in the
+/// 7 by 5 frame grid.
+/// </summary>
+public class MouseGameMain : MouseAction {
+	//---Include Action
+	private const int MOUSE_PRESS_GUIDE 		= 11;
+	private const int MOUSE_PRESS_SPEED_NORMAL 	= 21;
+	private const int MOUSE_PRESS_SPEED_ACCEL 	= 22;
+	private MainDataGame data;
+	private GameObject gFood;
+	private GameObject gWaku;
+	private int	wFood;
+	private AudioSource audio;
+	//---Rect
+	CommonRect rect_waku	= new CommonRect(0f,	-0.18f,	0.64f,	0.37f);
+	/// <summary>
+	/// Taller hit box used only for the front row (i == 0), which is also shifted up by 0.13.
+	/// </summary>
+	CommonRect rect_waku0	= new CommonRect(0f,	-0.18f,	0.64f,	0.50f);
+	CommonRect rect_guide	= new CommonRect(6.6f, -1.98f, 1.36f, 1.03f);
+	CommonRect rect_speed_normal = new CommonRect(5.97f, -2.11f, 0.60f, 0.60f);
+	CommonRect rect_speed_accel	 = new CommonRect(5.97f, -1.49f, 0.60f, 0.60f);
+	
+	public MouseGameMain() {
+	}
+	
+	public void setData(CommonData d) {
+		data = d.dataGame;
+		setData(d.dataKeyMouse);
+	}
+	
+	public void setGameFood(GameObject g) {
+		gFood = g;
+	}
+
+	public void setGameWaku(GameObject g) {
+		gWaku = g;
+	}
+
+	public void setAudio(AudioSource a) {
+		audio = a;
+	}
+
+	/// <summary>
+	/// move is the belt scroll offset; hit tests run only while the pointer is inside rScreen.
+	/// </summary>
+	public void mouseAction(float move) {
+		mouseAction();
+		if (rScreen.isRect(0, 0, pMouse.x, pMouse.y)) {
+			mouseActionDetail(move);
+		}
+	}
+
+	void mouseActionDetail(float move) {
+		//---MouseOverの判定
+		if (rect_guide.isRect(0,0, pMouse.x, pMouse.y)) {
+			data.overGuide = true;
+		} else {
+			data.overGuide = false;
+		}
+		// The normal-speed button reacts only while accelerated (selectSpeed 1), and the accel
+		// button only at normal speed (selectSpeed 0), so only the inactive choice can be hovered.
+		if (data.selectSpeed == 1 && rect_speed_normal.isRect(0,0, pMouse.x, pMouse.y)) {
+			data.overSpeedNormal = true;
+		} else {
+			data.overSpeedNormal = false;
+		}
+		if (data.selectSpeed == 0 && rect_speed_accel.isRect(0,0, pMouse.x, pMouse.y)) {
+			data.overSpeedAccel = true;
+		} else {
+			data.overSpeedAccel = false;
+		}
+		//---サウンド、ボタンリリース、ループカウント処理
+		if (data.overGuide) {
+			if (ml == 0 && Input.GetMouseButtonDown(0)) {
+				ml = MOUSE_PRESS_GUIDE;
+			} else if (Input.GetMouseButtonUp(0)) {
+				ml = 0;
+			}
+		} else if (data.overSpeedNormal) {
+			if (ml == 0 && Input.GetMouseButtonDown(0)) {
+				ml = MOUSE_PRESS_SPEED_NORMAL;
+			} else if (Input.GetMouseButtonUp(0)) {
+				ml = 0;
+			}
+		} else if (data.overSpeedAccel) {
+			if (ml == 0 && Input.GetMouseButtonDown(0)) {
+				ml = MOUSE_PRESS_SPEED_ACCEL;
+			} else if (Input.GetMouseButtonUp(0)) {
+				ml = 0;
+			}
+		} else {
+			// A left press counts for the belt only when the pointer is over a frame cell.
+			if (isLeftClick(move)) {
+				if (ml == 0 && Input.GetMouseButtonDown(0)) {
+					ml = 1;
+				} else if (Input.GetMouseButtonUp(0)) {
+					ml = 0;
+				}
+			}
+			if(mr == 0 && Input.GetMouseButtonDown(1)){
+				mr = 1;
+			} else if(Input.GetMouseButtonUp(1)){
+				mr = 0;
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Cell (j, i) sits at x = move + 1.16 - 0.18*i + 0.64*j, y = -3.29 - 0.34*i; e.g. j=2, i=1
+	/// with move 0 gives x = 2.26, y = -3.63. Rows lean left as they go back.
+	/// </summary>
+	private bool isLeftClick(float move) {
+		// Scanning from the back row and the rightmost column lets the first hit win where boxes
+		// overlap; mouseMoveFrame must keep the same order and offsets.
+		for (int i = 4; i >= 0; i--) {
+			for (int j = 6; j >= 0; j--) {
+				if (i == 0) { //---手前
+					if (rect_waku0.isRect(move + 1.24f - 0.18f * i + 0.64f * j - 0.08f, -3.29f - 0.34f * i + 0.13f, pMouse.x, pMouse.y)) {
+						return true;
+					}
+				} else {
+					if (rect_waku.isRect(move + 1.24f - 0.18f * i + 0.64f * j - 0.08f, -3.29f - 0.34f * i, pMouse.x, pMouse.y)) {
+						return true;
+					}
+				}
+			}
+		}
+		return false;
+	}
+	
+	/// <summary>
+	/// Moves the frame to the hovered cell; leaves it where it is when no cell is hit.
+	/// </summary>
+	public void mouseMoveFrame(float move) {
+		if (isMouseControl())
+			return;
+		for (int i = 4; i >= 0; i--) {
+			for (int j = 6; j >= 0; j--) {
+				if (i == 0) { //---手前
+					if(rect_waku0.isRect(move + 1.24f - 0.18f * i + 0.64f * j - 0.08f, -3.29f - 0.34f * i + 0.13f, pMouse.x, pMouse.y)) {
+						data.frame.x = j;
+						data.frame.y = i;
+						return;
+					}
+				} else {
+					if(rect_waku.isRect(move + 1.24f - 0.18f * i + 0.64f * j - 0.08f, -3.29f - 0.34f * i, pMouse.x, pMouse.y)) {
+						data.frame.x = j;
+						data.frame.y = i;
+						return;
+					}
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// wFood is the swap temporary. ml and mr go to 2 so one press acts once until the button is
+	/// released.
+	/// </summary>
+	public void mouseShiftFood(AudioClip[] sound) {
+		wFood = 0;
+		if (isMouseControl())
+			return;
+		if (ml == 1) {
+			ml = 2;
+			if (data.frame.select) {
+				// Extended selection swaps whole columns x and sx across all 5 rows.
+				if (data.frame.extend) { //---全行移動
+					for (int i = 0; i < 5; i++) {
+						wFood = data.belt[data.frame.x, i];
+						data.belt[data.frame.x, i] = data.belt[data.frame.sx, i];
+						data.belt[data.frame.sx, i] = wFood;
+					}
+				} else {
+					wFood = data.belt[data.frame.x, data.frame.y];
+					data.belt[data.frame.x, data.frame.y] = data.belt[data.frame.sx, data.frame.sy];
+					data.belt[data.frame.sx, data.frame.sy] = wFood;
+				}
+				// The swap runs before the selection is cleared so the view and frame redraw from
+				// the new belt.
+				gFood.SendMessage("changeFood");
+				data.frame.clearSelect();
+				gWaku.SendMessage("setWaku");
+				audio.PlayOneShot(sound[3]);
+			} else {
+				data.frame.setSelet();
+				gWaku.SendMessage("setWaku");
+				audio.PlayOneShot(sound[2]);
+			}
+		} else if (mr == 1) {
+			mr = 2;
+			if (data.frame.select) {
+				data.frame.clearSelect();
+				gWaku.SendMessage("setWaku");
+				audio.PlayOneShot(sound[4]);
+			} else {
+				data.frame.changeSelect();
+				gWaku.SendMessage("setWaku");
+				audio.PlayOneShot(sound[12]);
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Consumes a guide-button press and reports it once.
+	/// </summary>
+	public bool mouseStop() {
+		if (isMouseControl())
+			return false;
+		if (ml == 11) {
+			ml = 2;
+			return true;
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// These reset ml to 0 rather than 2, and clear the hover flag because the clicked button stops
+	/// being hoverable after the speed change.
+	/// </summary>
+	public bool mouseSpeedNormal() {
+		if (isMouseControl())
+			return false;
+		if (ml == 21) {
+			ml = 0;
+			data.overSpeedNormal = false;
+			return true;
+		}
+		return false;
+	}
+	
+	public bool mouseSpeedAccel() {
+		if (isMouseControl())
+			return false;
+		if (ml == 22) {
+			ml = 0;
+			data.overSpeedAccel = false;
+			return true;
+		}
+		return false;
+	}
+
+}
