@@ -119,10 +119,7 @@ public class GameCharacterPati : ImageMonoBehaviour {
 		bBalloon = true;
 	}
 
-	/// <summary>
-	/// Called by name, so its spelling must match the name used by the caller.
-	/// </summary>
-	private void setBallooon(){
+	private void setBalloon(){
 		setImageData (PATI_START);
 		if (bBalloon) {
 			gBalloon.SendMessage ("setMessage", GameCharacterBalloon.MESSAGE_START);

@@ -10,6 +10,8 @@ public class MenuConst {
 	public const int MENU_TO_GAME 		= 11;
 	public const int MENU_TO_OPENING	= 12;
 	public const int MENU_TO_END		= 13;
+	public const int MENU				= 2;
+	public const int STAGE				= 3;
 	public const int MAIN_STAGE			= 0;
 	public const int MAIN_HOWTO			= 1;
 	public const int MAIN_STAFF			= 2;

@@ -29,7 +29,7 @@ public class MenuManager : ImageMonoBehaviour
 	}
 	// Use this for initialization
 	void	Start()		{
-		common.currentscreen = MenuMain.MENU;	// 現在画面
+		common.currentscreen = MenuConst.MENU;	// 現在画面
 	}
 
 	// Update is called once per frame
@@ -43,11 +43,11 @@ public class MenuManager : ImageMonoBehaviour
 
 			// Arriving with forscreen set to STAGE opens the stage picker directly; anything else
 			// opens the main menu.
-			if( common.forscreen == MenuMain.STAGE )	{
-				menu = MenuMain.MENU_STAGE;
+			if( common.forscreen == MenuConst.STAGE )	{
+				menu = MenuConst.MENU_STAGE;
 			}
 			else	{
-				menu = MenuMain.MENU_MAIN;
+				menu = MenuConst.MENU_MAIN;
 			}
 			setImage( menu );
 			gBlack.SendMessage( "startAnimeFadeIn" );
@@ -64,24 +64,24 @@ public class MenuManager : ImageMonoBehaviour
 		changeMenu();		// title と いちらん を 変更
 		startAnimeMenuTitleIn();
 		switch( menu ) {
-			case MenuMain.MENU_MAIN:
+			case MenuConst.MENU_MAIN:
 				gMain.SetActive( true );
 				// Each screen gets init with the shared CommonData before its slide-in starts, so
 				// its data is ready for the animation.
 				gMain.SendMessage( "init", common );
 				gMain.SendMessage( "startAnimeMenuMainIn" );
 				break;
-			case MenuMain.MENU_STAGE:
+			case MenuConst.MENU_STAGE:
 				gStage.SetActive( true );
 				gStage.SendMessage( "init", common );
 				gStage.SendMessage( "startAnimeMenuStageIn" );
 				break;
-			case MenuMain.MENU_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				gHowto.SetActive( true );
 				gHowto.SendMessage( "init", common );
 				gHowto.SendMessage( "startAnimeMenuHowtoIn" );
 				break;
-			case MenuMain.MENU_STAFF:
+			case MenuConst.MENU_STAFF:
 				gStaff.SetActive( true );
 				gStaff.SendMessage( "init", common );
 				gStaff.SendMessage( "startAnimeMenuStaffIn" );
@@ -98,16 +98,16 @@ public class MenuManager : ImageMonoBehaviour
 		startAnimeMenuTitleOut();	// Title画面アウトして、次画面へ
 
 		switch( menu ) {
-			case MenuMain.MENU_MAIN:
+			case MenuConst.MENU_MAIN:
 				gMain.SendMessage( "startAnimeMenuMainOut" );
 				break;
-			case MenuMain.MENU_STAGE:
+			case MenuConst.MENU_STAGE:
 				gStage.SendMessage( "startAnimeMenuStageOut" );
 				break;
-			case MenuMain.MENU_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				gHowto.SendMessage( "startAnimeMenuHowtoOut" );
 				break;
-			case MenuMain.MENU_STAFF:
+			case MenuConst.MENU_STAFF:
 				gStaff.SendMessage( "startAnimeMenuStaffOut" );
 				break;
 		}
@@ -150,16 +150,16 @@ public class MenuManager : ImageMonoBehaviour
 
 	void	startAnimeMenuTitleIn()		{  // MenuManager.
 		switch( menu ) {
-			case MenuMain.MENU_MAIN:
+			case MenuConst.MENU_MAIN:
 				animation.Play( "menu_title_main_in" );
 				break;
-			case MenuMain.MENU_STAGE:
+			case MenuConst.MENU_STAGE:
 				animation.Play( "menu_title_stage_in" );
 				break;
-			case MenuMain.MENU_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				animation.Play( "menu_title_howto_in" );
 				break;
-			case MenuMain.MENU_STAFF:
+			case MenuConst.MENU_STAFF:
 				animation.Play( "menu_title_staff_in" );
 				break;
 		}
@@ -171,16 +171,16 @@ public class MenuManager : ImageMonoBehaviour
 	/// </summary>
 	void	eventEndAnimeMenuTitleIn()		{  // MenuManager.
 		switch( menu ) {
-			case MenuMain.MENU_MAIN:
+			case MenuConst.MENU_MAIN:
 				gMain.SendMessage( "eventStartAfter" );
 				break;
-			case MenuMain.MENU_STAGE:
+			case MenuConst.MENU_STAGE:
 				gStage.SendMessage( "eventStartAfter" );
 				break;
-			case MenuMain.MENU_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				gHowto.SendMessage( "eventStartAfter" );
 				break;
-			case MenuMain.MENU_STAFF:
+			case MenuConst.MENU_STAFF:
 				gStaff.SendMessage( "eventStartAfter" );
 				break;
 		}
@@ -189,16 +189,16 @@ public class MenuManager : ImageMonoBehaviour
 
 	void	startAnimeMenuTitleOut()		{  // MenuManager.
 		switch( menu ) {
-			case MenuMain.MENU_MAIN:
+			case MenuConst.MENU_MAIN:
 				animation.Play( "menu_title_main_out" );
 				break;
-			case MenuMain.MENU_STAGE:
+			case MenuConst.MENU_STAGE:
 				animation.Play( "menu_title_stage_out" );
 				break;
-			case MenuMain.MENU_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				animation.Play( "menu_title_howto_out" );
 				break;
-			case MenuMain.MENU_STAFF:
+			case MenuConst.MENU_STAFF:
 				animation.Play( "menu_title_staff_out" );
 				break;
 		}
@@ -210,17 +210,17 @@ public class MenuManager : ImageMonoBehaviour
 	/// </summary>
 	void	eventEndAnimeMenuTitleOut()		{  // MenuManager.
 		switch( toScreen ) {
-			case MenuMain.MENU_MAIN:
-			case MenuMain.MENU_STAGE:
-			case MenuMain.MENU_HOWTO:
-			case MenuMain.MENU_STAFF:
+			case MenuConst.MENU_MAIN:
+			case MenuConst.MENU_STAGE:
+			case MenuConst.MENU_HOWTO:
+			case MenuConst.MENU_STAFF:
 				menu = toScreen;
 				managerScreenStart();		// 次の画面へ
 				break;
 
-			case MenuMain.MENU_GAMEPLAY:
-			case MenuMain.MENU_OPENING:
-			case MenuMain.MENU_QUIT:
+			case MenuConst.MENU_TO_GAME:
+			case MenuConst.MENU_TO_OPENING:
+			case MenuConst.MENU_TO_END:
 				gBlack.SendMessage( "startAnimeFadeOut" );	// 画面を黒くする
 				animation.Play( "menu_bgm_out" );		// BGMフェードアウト
 
@@ -238,20 +238,20 @@ public class MenuManager : ImageMonoBehaviour
 	public	void	managerSceneEnd()	{	// MenuBlack.
 		// forscreen is reset so that a later return to this scene opens the main menu unless it
 		// gets set again.
-		common.forscreen = MenuMain.MENU;
+		common.forscreen = MenuConst.MENU;
 		audio.Stop();
 
 		switch( toScreen ) {
-			case MenuMain.MENU_GAMEPLAY:
+			case MenuConst.MENU_TO_GAME:
 				// The selected stage is copied into CommonData before loading, since the game
 				// scene takes it from there.
 				common.stage = common.dataMenu.selectStage;
 				Application.LoadLevel( "game" );
 				break;
-			case MenuMain.MENU_OPENING:
+			case MenuConst.MENU_TO_OPENING:
 				Application.LoadLevel( "opening" );
 				break;
-			case MenuMain.MENU_QUIT:
+			case MenuConst.MENU_TO_END:
 				Application.Quit();
 				break;
 		}

@@ -33,7 +33,7 @@ public class MenuStaff : ManagerMenuMonoBehaviour
 				// Cleared first, so a cancel held across frames can end the screen only once.
 				bMouseEvent = false;
 				audio.PlayOneShot( soundCancel );
-				manager.managerScreenEnd( MenuMain.MENU_MAIN );
+				manager.managerScreenEnd( MenuConst.MENU_MAIN );
 			}
 		}
 	}

@@ -55,12 +55,12 @@ public class MenuStage : ManagerMenuMonoBehaviour
 			if( mStage.mouseOK() || kStage.keyOK() ) {
 				bMouseEvent = false;
 				audio.PlayOneShot( sound[SOUND_SELECT] );
-				manager.managerScreenEnd( MenuMain.MENU_GAMEPLAY );
+				manager.managerScreenEnd( MenuConst.MENU_TO_GAME );
 			}
 			else if( mStage.mouseCancel() || kStage.keyCancel() ) {
 				bMouseEvent = false;
 				audio.PlayOneShot( sound[SOUND_CANCEL] );
-				manager.managerScreenEnd( MenuMain.MENU_MAIN );
+				manager.managerScreenEnd( MenuConst.MENU_MAIN );
 			}
 		}
 	}
