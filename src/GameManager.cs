@@ -391,7 +391,7 @@ public class GameManager : MonoBehaviour {
 		bool a		= data.overSpeedAccel;
 		int x		= data.frame.x;
 		int y		= data.frame.y;
-		float move	= gFoodBelt.transform.localPosition.x - 1.23f;
+		float move	= gFoodBelt.transform.localPosition.x - 1.23f;	// ベルトのずれ
 
 		mMain.mouseAction( move);
 		kMain.keyAction();
@@ -619,10 +619,10 @@ public class GameManager : MonoBehaviour {
 					if ( !judge[i].check) continue;
 					judge[i].check	= false;
 					judge[i].cook	= true;
-					StatusFood to	= ( i < GameConst.FOOD_STOCK) ? data.stockcook[i] : data.beltcook[i - GameConst.FOOD_STOCK];
-					to.food			= judge[i].food;
-					to.current		= ( i < GameConst.FOOD_STOCK) ? i : i - GameConst.FOOD_STOCK;
-					to.card			= c;
+					StatusFood sf	= ( i < GameConst.FOOD_STOCK) ? data.stockcook[i] : data.beltcook[i - GameConst.FOOD_STOCK];
+					sf.food			= judge[i].food;
+					sf.current		= ( i < GameConst.FOOD_STOCK) ? i : i - GameConst.FOOD_STOCK;
+					sf.card			= c;
 				}
 			}
 		}
