@@ -42,6 +42,20 @@ public class Play : TextReader
 		return this;
 	}
 
+	/// <summary>
+	/// Game time of the first output line after time `after` that contains text, or -1.
+	/// </summary>
+	public double at(string text, double after = -1)
+	{
+		foreach (string line in output.Split('\n')) {
+			int space = line.IndexOf(' ');
+			if (space < 0 || !line.Contains(text)) continue;
+			double time = double.Parse(line.Substring(0, space), System.Globalization.CultureInfo.InvariantCulture);
+			if (time > after) return time;
+		}
+		return -1;
+	}
+
 	public static string newSave()
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
