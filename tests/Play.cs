@@ -56,6 +56,15 @@ public class Play : TextReader
 		return -1;
 	}
 
+	/// <summary>
+	/// The output lines printed at that game time (a show prints all its lines at once).
+	/// </summary>
+	public string at(double time)
+	{
+		string prefix = time.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " ";
+		return string.Join("\n", Array.FindAll(output.Split('\n'), l => l.StartsWith(prefix)));
+	}
+
 	public static string newSave()
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
