@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The game scene's flow: start, pause menu and its three choices, speed, the result and the way back
+/// to the stage picker.
+/// </summary>
+public class GameFlowTests
+{
+	static Play game(params object[] script)
+	{
+		return new Play(script).run(Play.newSave(), "--scene", "game");
+	}
+
+	[Fact]
+	public void pauseResumesRestartsOrGoesBackToTheStagePicker()
+	{
+		// Resume (Escape): turns go on.
+		Play p = game("wait 4\nkey Return\nwait 1\nkey Escape\nwait 3");
+		double pause = p.at("sound GameManager.sound[8]");
+		Assert.True(pause > 0);
+		Assert.True(p.at("sound GameManager.sound[0]", pause + 1) > 0);
+		Assert.Equal(-1, p.at("load", 1));
+
+		// Restart: the same stage loads again.
+		p = game("wait 4\nkey Return\nwait 1\nkey DownArrow\nkey Return\nwait 3");
+		Assert.True(p.at("load game", 4) > 0);
+
+		// Back to the menu: the stage picker opens, nothing is saved.
+		string save = Play.newSave();
+		p = new Play("wait 4\nkey Return\nwait 1\nkey DownArrow\nkey DownArrow\nkey Return\nwait 3\nshow MenuManager").run(save, "--scene", "game");
+		Assert.True(p.at("load menu") > 0);
+		Assert.Contains("MenuManager sprite=MenuManager#1", p.output);
+		Assert.False(File.Exists(Path.Combine(save, "save.txt")));
+	}
+
+	[Fact]
+	public void speedSwitchesByKeyAndButton()
+	{
+		float accel = 0, normal = 0;
+		Play p = game("wait 4\nkey W\nwait 0.1", (Action)(() => accel = Time.timeScale),
+			"mouse 6.2 -2.4\nwait 0.1\nclick\nwait 0.1", (Action)(() => normal = Time.timeScale));
+		Assert.Equal(GameConst.TIME_SPEED, accel);
+		Assert.Equal(GameConst.TIME_NORMAL, normal);
+		Assert.True(p.at("sound GameManager.sound[14]", p.at("sound GameManager.sound[14]")) > 0);
+	}
+
+	[Fact]
+	public void stagePlayedToItsResultGoesBackToTheStagePicker()
+	{
+		string save = Play.newSave();
+		Play p = new Play("wait 4", (Action)(() => Play.common.dataGame.time = 2),
+			"wait 8\nkey Return\nwait 4\nshow MenuManager").run(save, "--scene", "game");
+		double end = p.at("sound GameManager.sound[13]");
+		Assert.True(end > 0);
+		Assert.True(p.at("load menu") > end);
+		Assert.Contains("MenuManager sprite=MenuManager#1", p.output);
+		Assert.Equal(Play.common.dataGame.score.ToString(), File.ReadAllLines(Path.Combine(save, "save.txt"))[1].Split(',')[0]);
+	}
+}
