@@ -46,7 +46,7 @@ namespace UnityEngine
 			Input.mousePosition = new Vector3(0, 0, 0);
 		}
 
-		public static void trace(string line) { output.WriteLine(Time.time.ToString("0.00") + " " + line); }
+		public static void trace(string line) { output.WriteLine(Time.time.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + line); }
 		public static void warn(string line) { warnings.WriteLine("warning: " + line); }
 
 		//--- 1フレーム
