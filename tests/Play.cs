@@ -39,6 +39,7 @@ public class Play : TextReader
 		output = o.ToString();
 		warnings = w.ToString();
 		Assert.Equal(0, errors);
+		Assert.Equal("", warnings);
 		return this;
 	}
 

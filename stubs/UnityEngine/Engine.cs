@@ -121,7 +121,7 @@ namespace UnityEngine
 			if (methods.TryGetValue((type, name + args), out MethodInfo found)) return found;
 			for (Type t = type; t != null && t != typeof(Component); t = t.BaseType) {
 				foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
-					if (m.Name == name && (args < 0 ? m.GetParameters().Length <= 1 : m.GetParameters().Length == args)) { found = m; break; }
+					if (m.Name == name && m.GetParameters().Length == args) { found = m; break; }
 				}
 				if (found != null) break;
 			}
@@ -153,7 +153,7 @@ namespace UnityEngine
 			}
 			bool received = false;
 			foreach (Component c in g.components.ToArray()) {
-				MethodInfo m = (hasValue ? method(c.GetType(), name, 1) : null) ?? method(c.GetType(), name, 0) ?? method(c.GetType(), name, 1);
+				MethodInfo m = method(c.GetType(), name, hasValue ? 1 : 0) ?? method(c.GetType(), name, hasValue ? 0 : 1);
 				if (m == null) continue;
 				received = true;
 				invoke(c, m, m.GetParameters().Length == 0 ? null : new object[] { value });
