@@ -219,6 +219,7 @@ public class GameManager : MonoBehaviour {
 				for( int j=0; j<GameConst.FOOD_NEXT; j++ ){
 					data.middlenext[j].clear();
 				}
+				Time.timeScale	= GameConst.TIME_NORMAL;
 				sendParts( "over");
 				gEnd.SendMessage( "startManagerOver");
 				audio.PlayOneShot( sound[GameConst.SE_GAME_END]);
@@ -261,6 +262,8 @@ public class GameManager : MonoBehaviour {
 						if ( st.maxRecipeCombo[c] < data.card[c].maxcombo) st.maxRecipeCombo[c] = data.card[c].maxcombo;
 					}
 					common.saveGame();
+				} else {
+					managerScene( GameConst.SCENE_CHANGE);
 				}
 				break;
 			case GameConst.SCENE_CHANGE :

@@ -14,26 +14,39 @@ public class GameFlowTests
 		return new Play(script).run(Play.newSave(), "--scene", "game");
 	}
 
+	// Title -> menu -> stage select -> stage 1, as a user who has seen the opening.
+	const string TO_GAME = "wait 4\nkey Return\nwait 3\nkey Return\nwait 3\nkey Return\nwait 8\n";
+
+	static string seenSave()
+	{
+		string save = Play.newSave();
+		string[] lines = new string[11];
+		Array.Fill(lines, "0,0,0,0,0,0");
+		lines[0] = "1";
+		File.WriteAllLines(Path.Combine(save, "save.txt"), lines);
+		return save;
+	}
+
 	[Fact]
 	public void pauseResumesRestartsOrGoesBackToTheStagePicker()
 	{
 		// Resume (Escape): turns go on.
-		Play p = game("wait 4\nkey Return\nwait 1\nkey Escape\nwait 3");
+		Play p = new Play(TO_GAME + "key Return\nwait 1\nkey Escape\nwait 3").run(seenSave());
 		double pause = p.at("sound GameManager.sound[8]");
-		Assert.True(pause > 0);
+		Assert.True(pause > p.at("load game"));
 		Assert.True(p.at("sound GameManager.sound[0]", pause + 1) > 0);
-		Assert.Equal(-1, p.at("load", 1));
+		Assert.Equal(-1, p.at("load", pause));
 
 		// Restart: the same stage loads again.
-		p = game("wait 4\nkey Return\nwait 1\nkey DownArrow\nkey Return\nwait 3");
-		Assert.True(p.at("load game", 4) > 0);
+		p = new Play(TO_GAME + "key Return\nwait 1\nkey DownArrow\nkey Return\nwait 3").run(seenSave());
+		Assert.True(p.at("load game", p.at("sound GameManager.sound[8]")) > 0);
 
 		// Back to the menu: the stage picker opens, nothing is saved.
-		string save = Play.newSave();
-		p = new Play("wait 4\nkey Return\nwait 1\nkey DownArrow\nkey DownArrow\nkey Return\nwait 3\nshow MenuManager").run(save, "--scene", "game");
-		Assert.True(p.at("load menu") > 0);
+		string save = seenSave(), before = File.ReadAllText(Path.Combine(save, "save.txt"));
+		p = new Play(TO_GAME + "key Return\nwait 1\nkey DownArrow\nkey DownArrow\nkey Return\nwait 3\nshow MenuManager").run(save);
+		Assert.True(p.at("load menu", p.at("sound GameManager.sound[8]")) > 0);
 		Assert.Contains("MenuManager sprite=MenuManager#1", p.output);
-		Assert.False(File.Exists(Path.Combine(save, "save.txt")));
+		Assert.Equal(before, File.ReadAllText(Path.Combine(save, "save.txt")));
 	}
 
 	[Fact]
@@ -51,8 +64,10 @@ public class GameFlowTests
 	public void stagePlayedToItsResultGoesBackToTheStagePicker()
 	{
 		string save = Play.newSave();
-		Play p = new Play("wait 4", (Action)(() => Play.common.dataGame.time = 2),
-			"wait 8\nkey Return\nwait 4\nshow MenuManager").run(save, "--scene", "game");
+		float result = 0;
+		Play p = new Play("wait 4\nkey W", (Action)(() => Play.common.dataGame.time = 2),
+			"wait 8", (Action)(() => result = Time.timeScale), "key Return\nwait 4\nshow MenuManager").run(save, "--scene", "game");
+		Assert.Equal(GameConst.TIME_NORMAL, result);
 		double end = p.at("sound GameManager.sound[13]");
 		Assert.True(end > 0);
 		Assert.True(p.at("load menu") > end);
