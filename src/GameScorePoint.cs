@@ -138,6 +138,8 @@ public class GameScorePoint : MonoBehaviour
     //初期化
     private void init()
     {
+        score = 0;
+        dispScore = 0;
         setScore(0);
         // A new round may report passing the target once more.
         bOver = false;

@@ -1,5 +1,5 @@
 /// <summary>
-/// Stage grid of 2 rows by 5: stages 0 to 4 on top, 5 to 9 below.
+/// Stage grid of 2 columns by 5: stages 0 to 4 on the left, 5 to 9 on the right.
 /// </summary>
 public class KeyMenuStage : KeyAction {
 	private const float KEY_INTERVAL = 0.25f;
@@ -21,7 +21,7 @@ public class KeyMenuStage : KeyAction {
 
 	protected override void moveSelect(bool loop, int direction) {
 		switch (direction) {
-		// Vertical moves jump by 5 to the other row, wrapping only when loop is set.
+		// Horizontal moves jump by 5 to the other column, wrapping only when loop is set.
 		case 2:
 			if (menu.selectStage < 5) {
 				if (loop) {
@@ -41,7 +41,7 @@ public class KeyMenuStage : KeyAction {
 			}
 			break;
 		case 0:
-			// Horizontal moves stay within a row; with loop, 0 goes to 4 and 5 goes to 9, and
+			// Vertical moves stay within a column; with loop, 0 goes to 4 and 5 goes to 9, and
 			// back.
 			if (menu.selectStage == 0 || menu.selectStage == 5) {
 				if (loop) {

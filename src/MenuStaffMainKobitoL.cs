@@ -15,7 +15,7 @@ public class MenuStaffMainKobitoL : MonoBehaviour
 
 	void	Awake()		{
 
-		KOBITO_Y = new float[]	{ -1f, -2.35f, -3.3f, -4.25f, -5.2f };
+		KOBITO_Y = new float[]	{ -1.4f, -2.35f, -3.3f, -4.25f, -5.2f };
 
 		gStaffKobito = new GameObject[ ITEM_HOWTO_KOBITO ];
 		for( int i=0; i < ITEM_HOWTO_KOBITO; i++ )	{

@@ -32,17 +32,16 @@ public class MenuStageClearNo : MonoBehaviour
 	//------------------------------------------------------------------------
 
 	void	setData( int p )		{
-		// Digits are peeled from the right; e.g. 47 shows 7 at x 0 and 4 at x -0.3. Zero hides the
-		// first digit and stops.
+		// Digits are peeled from the right; e.g. 47 shows 7 at x 0 and 4 at x -0.3. Zero hides
+		// every digit.
 		wSuji = p;
 		wKeta = 0;
 		for( int i=0; i < ITEM_CLEAR_NUMBER; i++ )	{
-			// The loop stops at the first zero remainder, so on a one-digit value the second digit
-			// keeps whatever visibility it had; a count of 100 or more shows only its last two
-			// digits.
+			// Digits past the value's length are hidden; a count of 100 or more shows only its last
+			// two digits.
 			if( wSuji == 0 )	{
 				gClearNumber[ i ].renderer.enabled = false;
-				break;
+				continue;
 			}
 			wKeta = wSuji % 10;
 			wSuji = wSuji / 10;

@@ -45,11 +45,12 @@ public class MouseGameMain : MouseAction {
 	}
 
 	/// <summary>
-	/// move is the belt scroll offset; hit tests run only while the pointer is inside rScreen.
+	/// move is the belt scroll offset; hit tests run only while the pointer is inside rScreen and the
+	/// mouse, not the arrow keys, is in control.
 	/// </summary>
 	public void mouseAction(float move) {
 		mouseAction();
-		if (rScreen.isRect(0, 0, pMouse.x, pMouse.y)) {
+		if (!isMouseControl() && rScreen.isRect(0, 0, pMouse.x, pMouse.y)) {
 			mouseActionDetail(move);
 		}
 	}
@@ -93,13 +94,12 @@ public class MouseGameMain : MouseAction {
 				ml = 0;
 			}
 		} else {
-			// A left press counts for the belt only when the pointer is over a frame cell.
-			if (isLeftClick(move)) {
-				if (ml == 0 && Input.GetMouseButtonDown(0)) {
-					ml = 1;
-				} else if (Input.GetMouseButtonUp(0)) {
-					ml = 0;
-				}
+			// A left press counts for the belt only when the pointer is over a frame cell; a release
+			// counts anywhere.
+			if (isLeftClick(move) && ml == 0 && Input.GetMouseButtonDown(0)) {
+				ml = 1;
+			} else if (Input.GetMouseButtonUp(0)) {
+				ml = 0;
 			}
 			if(mr == 0 && Input.GetMouseButtonDown(1)){
 				mr = 1;

@@ -161,6 +161,8 @@ public class OpeningManager : MonoBehaviour
 			gOpeningMain.SendMessage("startAnimeNoMessage");
 			break;
 		case SCENE_FADE_OUT:
+			// Nothing is left to skip, whether skipped or played to the end.
+			bKeyMouse = false;
 			// フェードアウト開始
 			gBlack.SendMessage("startAnimeFadeOut");
 			break;

@@ -61,6 +61,17 @@ public class GameFlowTests
 	}
 
 	[Fact]
+	public void foodsSwapByMouseAfterAPressReleasedOffTheBelt()
+	{
+		// Press on food (1, 2), release over the empty area, then click food (3, 2).
+		Play p = game("wait 4\nmouse 1.7 -4.33", (Action)(() => Engine.mouseDown[0] = true), "wait 0.02\nmouse 0.3 -5.7",
+			(Action)(() => Engine.mouseUp[0] = true), "wait 0.02\nmouse 3 -4.33\nwait 0.1\nclick\nwait 0.5");
+		double select = p.at("sound GameManager.sound[2]");
+		Assert.True(select > 0);
+		Assert.True(p.at("sound GameManager.sound[3]", select) > 0);
+	}
+
+	[Fact]
 	public void stagePlayedToItsResultGoesBackToTheStagePicker()
 	{
 		string save = Play.newSave();

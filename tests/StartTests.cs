@@ -49,5 +49,10 @@ public class StartTests
 		double opening = p.at("load opening");
 		Assert.True(opening > 0);
 		Assert.InRange(p.at("load menu", opening), opening, opening + 10);
+
+		// Played to its end: Return during the last fade-out skips nothing.
+		p = new Play("wait 4\nkey UpArrow\nkey UpArrow\nkey Return\nwait 34\nkey Return\nwait 4").run(Play.newSave(), "--scene", "menu");
+		Assert.True(p.at("load menu", p.at("load opening")) > 0);
+		Assert.Equal(-1, p.at("sound OpeningManager.sound"));
 	}
 }
