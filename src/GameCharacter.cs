@@ -51,13 +51,13 @@ public class GameCharacter : MonoBehaviour {
 		// Random.Range with ints excludes the upper bound, so one of the three is picked at random
 		// to show the start balloon.
 		switch(UnityEngine.Random.Range (0,3)){
-		case 0:
+		case GameConst.CHARACTER_PATI:
 			gPati.SendMessage("setStartBalloon");
 			break;
-		case 1:
+		case GameConst.CHARACTER_SIE:
 			gSie.SendMessage ("setStartBalloon");
 			break;
-		case 2:
+		case GameConst.CHARACTER_RU:
 			gRu.SendMessage ("setStartBalloon");
 			break;
 		}
@@ -101,13 +101,13 @@ public class GameCharacter : MonoBehaviour {
 		gRu.SendMessage ("end", data.endresult);
 		
 		switch(UnityEngine.Random.Range (0,3)){
-		case 0:
+		case GameConst.CHARACTER_PATI:
 			gPati.SendMessage("setEndBalloon", data.endresult);
 			break;
-		case 1:
+		case GameConst.CHARACTER_SIE:
 			gSie.SendMessage ("setEndBalloon", data.endresult);
 			break;
-		case 2:
+		case GameConst.CHARACTER_RU:
 			gRu.SendMessage ("setEndBalloon", data.endresult);
 			break;
 		}

@@ -66,7 +66,7 @@ public class GameCharacterPati : ImageMonoBehaviour {
 		gSmoke.transform.parent = transform;
 		gSmoke.transform.localPosition = new Vector3 (-0.2f,0f,0);
 		// Draws the smoke above the characters; Ru's smoke uses 852.
-		gSmoke.renderer.sortingOrder = 850;
+		gSmoke.renderer.sortingOrder = GameConst.ORDER_SMOKE_PATI;
 		
 		ANIME_NAME_IN = "game_character_pati_in";
 		ANIME_NAME_START = "game_character_pati_start";
@@ -100,7 +100,7 @@ public class GameCharacterPati : ImageMonoBehaviour {
 		gSmoke.renderer.enabled = false;
 		gSweat.SendMessage ("init");
 		// Pati's balloon uses character image 0.
-		gBalloon.SendMessage ("init", PATI_NORMAL);
+		gBalloon.SendMessage ("init", GameConst.CHARACTER_PATI);
 		setImageData (PATI_NORMAL);
 		
 	}

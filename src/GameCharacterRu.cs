@@ -69,7 +69,7 @@ public class GameCharacterRu : ImageMonoBehaviour {
 		gSmoke = Instantiate (preSmoke) as GameObject;
 		gSmoke.transform.parent = transform;
 		gSmoke.transform.localPosition = new Vector3 (-0.2f,0f,0);
-		gSmoke.renderer.sortingOrder = 852;
+		gSmoke.renderer.sortingOrder = GameConst.ORDER_SMOKE_RU;
 
 		ANIME_NAME_IN = "game_character_ru_in";
 		ANIME_NAME_START = "game_character_ru_start";
@@ -104,7 +104,7 @@ public class GameCharacterRu : ImageMonoBehaviour {
 		gSmoke.renderer.enabled = false;
 		gSweat.SendMessage ("init");
 		// Ru's balloon uses character image 2, so message images come from id*3+2.
-		gBalloon.SendMessage ("init", RU_CLEAR);
+		gBalloon.SendMessage ("init", GameConst.CHARACTER_RU);
 		setImageData (RU_NORMAL);
 		
 	}
@@ -149,7 +149,7 @@ public class GameCharacterRu : ImageMonoBehaviour {
 	/// </summary>
 	private void turnTrable(int t){
 		// Draws Ru in front of everything while the trouble starts; setOrder lowers it later.
-		renderer.sortingOrder = 1250;
+		renderer.sortingOrder = GameConst.ORDER_RU_TRABLE_INIT;
 		setImageData (RU_TRABLE_START);
 		cleantrable = t;
 		CommonFunction.turnAnime (animation, ANIME_NAME [cleantrable+1]);
@@ -172,7 +172,7 @@ public class GameCharacterRu : ImageMonoBehaviour {
 			break;
 		case 3:
 		case 4:
-			renderer.sortingOrder = 1204+cleantrable*5-1;
+			renderer.sortingOrder = GameConst.ORDER_FOOD_TRABLE+cleantrable*5-1;
 			break;
 		}
 	
@@ -214,7 +214,7 @@ public class GameCharacterRu : ImageMonoBehaviour {
 	
 	private void end(int e){
 		
-		// A high-score clear uses the clear image; any other value keeps the current image.
+		// Both clears use the clear image and a failure the fail image; other values keep the current image.
 		switch(e){
 		case CommonData.END_RESULT_OVER_CLEAR:
 		case CommonData.END_RESULT_CLEAR:

@@ -118,7 +118,7 @@ public class GameCharacterSie : ImageMonoBehaviour {
 	private void init() {
 		gSmoke.renderer.enabled = false;
 		gSweat.SendMessage("init");
-		gBalloon.SendMessage("init", GameConst.GUIDE_SPEED_ACCEL);
+		gBalloon.SendMessage("init", GameConst.CHARACTER_SIE);
 		setImageData(SIE_NORMAL);
 	}
 
@@ -130,8 +130,8 @@ public class GameCharacterSie : ImageMonoBehaviour {
 	private void start() {
 		animation.Play(ANIME_NAME_START);
 
-		// The start balloon shows only if setStartBalloon is called after start, typically from an
-		// animation event.
+		// GameCharacter.start picks one character at random and calls setStartBalloon right after
+		// start.
 		bBalloon = false;
 	}
 
@@ -143,7 +143,7 @@ public class GameCharacterSie : ImageMonoBehaviour {
 		setImageData(SIE_START);
 
 		if (bBalloon) {
-			gBalloon.SendMessage("setMessage", 0);
+			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_START);
 		}
 	}
 
@@ -213,29 +213,29 @@ public class GameCharacterSie : ImageMonoBehaviour {
 	/// </summary>
 	private void end(int result) {
 		switch (result) {
-		case GameConst.GAME_TRABLE     :
-		case GameConst.GAME_RETRABLE   :
+		case CommonData.END_RESULT_CLEAR:
+		case CommonData.END_RESULT_OVER_CLEAR:
 			setImageData(SIE_CLEAR);
 			break;
-		case GameConst.GAME_OVER       :
+		case CommonData.END_RESULT_FAILURE:
 			setImageData(SIE_FAIL);
 			break;
 		}
 	}
 
 	/// <summary>
-	/// Balloon message index: 1 for trouble, 2 for retrouble, 3 for game over; start uses 0.
+	/// result: 1 clear, 2 clear with a new high score, 3 failure.
 	/// </summary>
 	private void setEndBalloon(int result) {
 		switch (result) {
-		case GameConst.GAME_TRABLE     :
-			gBalloon.SendMessage("setMessage", 1);
+		case CommonData.END_RESULT_CLEAR:
+			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_SUCCESS);
 			break;
-		case GameConst.GAME_RETRABLE   :
-			gBalloon.SendMessage("setMessage", 2);
+		case CommonData.END_RESULT_OVER_CLEAR:
+			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_HISCORE);
 			break;
-		case GameConst.GAME_OVER       :
-			gBalloon.SendMessage("setMessage", 3);
+		case CommonData.END_RESULT_FAILURE:
+			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_FAILURE);
 			break;
 		}
 	}

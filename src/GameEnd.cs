@@ -37,10 +37,10 @@ public class GameEnd : ManagerGameMonoBehaviour {
 	}
 
 	/// <summary>
-	/// Any result other than GAME_OVER, trouble included, shows the clear message.
+	/// Failure shows the lose message; both clear results show the clear message.
 	/// </summary>
 	private void startManagerEnd(int endresult) {
-		if (endresult == GameConst.GAME_OVER) {
+		if (endresult == CommonData.END_RESULT_FAILURE) {
 			gEndLose.SendMessage("startEndLoseMessage");
 		} else {
 			gEndClear.SendMessage("startEndClearMessage");

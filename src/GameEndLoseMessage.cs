@@ -17,7 +17,7 @@ public class GameEndLoseMessage : MonoBehaviour {
 	
 	// Use this for initialization
 	private void Start () {
-		// Applied only by changeRotation, likely from an animation event.
+		// Applied only by changeRotation, the end event of the game_end_lose_message clips.
 		POSITION_ROTATION = new Vector3( 3.65f, -0.25f, 0.0f);
 		POSITION_MESSAGE  = new Vector3(-0.25f,  0.25f, 0.0f);
 	}

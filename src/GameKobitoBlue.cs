@@ -124,11 +124,11 @@ public class GameKobitoBlue : ImageMonoBehaviour {
         // The image index picks the sweat direction: 0 for left, 1 for right, 2 for front. Any
         // other index leaves the direction unchanged.
         if (i >= KOBITO_LEFT_START && i <= KOBITO_LEFT_END) {
-            gKobitoSweat.SendMessage("setDirect",0);
+            gKobitoSweat.SendMessage("setDirect",GameConst.KOBITO_DIRECT_L);
         } else if (i >= KOBITO_RIGHT_START && i <= KOBITO_RIGHT_END) {
-            gKobitoSweat.SendMessage("setDirect",1);
+            gKobitoSweat.SendMessage("setDirect",GameConst.KOBITO_DIRECT_R);
         } else if (i >= KOBITO_FRONT_START && i <= KOBITO_FRONT_END) {
-            gKobitoSweat.SendMessage("setDirect",2);
+            gKobitoSweat.SendMessage("setDirect",GameConst.KOBITO_DIRECT_F);
         }
     }
     

@@ -126,7 +126,7 @@ public class GameKobitoGreen : ImageMonoBehaviour {
     void turnNextStay() {
         // Range(0, 100) gives 0..99, so values below 4 give a 4% chance of sleeping.
         iRand = Random.Range(0, 100);
-        if (iRand < 4) {
+        if (iRand < GameConst.PERCENT_KOBITO_NEXT_SLEEP) {
             CommonFunction.turnAnime(animation, ANIME_KOBITO[ANIME_SLEEP]);
         } else {
             setImageData(KOBITO_NORMAL);
@@ -196,15 +196,15 @@ public class GameKobitoGreen : ImageMonoBehaviour {
      * 終了方法を指定して終了時の処理を行う
      */
     void end(int e) {
-        // End results 1 and 2 show the glad image, 3 shows crying, and any other value keeps the
+        // Clear and over-clear show the glad image, failure shows crying, and any other value keeps the
         // current image. The sweat is hidden in every case.
         switch (e) {
-        case 1:
-        case 2:
+        case CommonData.END_RESULT_CLEAR:
+        case CommonData.END_RESULT_OVER_CLEAR:
             // 喜ぶ
             setImageData(KOBITO_GRAD);
             break;
-        case 3:
+        case CommonData.END_RESULT_FAILURE:
             // 泣く
             setImageData(KOBITO_CRY_R);
             break;
@@ -246,10 +246,10 @@ public class GameKobitoGreen : ImageMonoBehaviour {
             gKobitoSweat.renderer.enabled = false;
         } else if (i >= KOBITO_LEFT_START && i <= KOBITO_LEFT_END) {
             transform.localPosition = POSITION_INIT;
-            gKobitoSweat.SendMessage("setDirect",0);
+            gKobitoSweat.SendMessage("setDirect",GameConst.KOBITO_DIRECT_L);
         } else if (i >= KOBITO_RIGHT_START && i <= KOBITO_RIGHT_END) {
             transform.localPosition = POSITION_INIT;
-            gKobitoSweat.SendMessage("setDirect",1);
+            gKobitoSweat.SendMessage("setDirect",GameConst.KOBITO_DIRECT_R);
         }
     }
 

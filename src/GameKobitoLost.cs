@@ -26,8 +26,8 @@ public class GameKobitoLost : MonoBehaviour
 			new Vector3(2.08f,0f,0f),
 		};
 		
-		gKobitoBlue = new GameObject[5];
-		for(int i=0; i<5; i++)
+		gKobitoBlue = new GameObject[GameConst.FOOD_LOST];
+		for(int i=0; i<GameConst.FOOD_LOST; i++)
 		{
 			gKobitoBlue[i] = Instantiate(preKobitoBlue) as GameObject;
 			gKobitoBlue[i].transform.parent = transform;
@@ -52,7 +52,7 @@ public class GameKobitoLost : MonoBehaviour
 		// Kept by reference, not copied, and must hold at least five entries or turn throws.
 		lost = t;
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_LOST; i++)
 		{
 			gKobitoBlue[i].SendMessage("init");
 		}
@@ -63,7 +63,7 @@ public class GameKobitoLost : MonoBehaviour
 		//アニメ再生
 		CommonFunction.turnAnime(animation, ANIME_NAME);
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_LOST; i++)
 		{
 			// A zero flag hides the character; any other value shows it and runs its turn.
 			if(lost[i]==0)
@@ -98,7 +98,7 @@ public class GameKobitoLost : MonoBehaviour
 			animation.Stop(ANIME_NAME);
 		}
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_LOST; i++)
 		{
 			gKobitoBlue[i].SendMessage("stop");
 		}
@@ -114,7 +114,7 @@ public class GameKobitoLost : MonoBehaviour
 			animation.Play(ANIME_NAME);
 		}
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_LOST; i++)
 		{
 			gKobitoBlue[i].SendMessage("restart");
 		}
@@ -122,7 +122,7 @@ public class GameKobitoLost : MonoBehaviour
 	
 	private void over()
 	{
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_LOST; i++)
 		{
 			gKobitoBlue[i].SendMessage("over");
 		}
@@ -130,7 +130,7 @@ public class GameKobitoLost : MonoBehaviour
 	
 	private void end(int e)
 	{
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_LOST; i++)
 		{
 			gKobitoBlue[i].SendMessage("end", e);
 		}

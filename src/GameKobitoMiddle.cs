@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Drives the single red character from the count of filled middle slots.
+/// Drives the single red character from the count of filled middle-to-next slots.
 /// </summary>
 public class GameKobitoMiddle : MonoBehaviour
 {
@@ -40,8 +40,8 @@ public class GameKobitoMiddle : MonoBehaviour
 	private void turn(int time)
 	{
 		nextcount = 0;
-		// Counts filled middle slots; the count picks the turn animation on the red character, so
-		// it must stay within 1 to 5.
+		// Counts filled middle-to-next slots; the count picks the turn animation on the red
+		// character, so it must stay within 1 to 5.
 		for(int i=0; i<middlenext.Length; i++)
 		{
 			if(middlenext[i].food != 0)

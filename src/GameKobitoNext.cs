@@ -33,8 +33,8 @@ public class GameKobitoNext : MonoBehaviour
 			new Vector3(-0.76f, -1.36f, 0f),
 		};
 		
-		gKobitoGreen = new GameObject[5];
-		for(int i=0; i<5; i++)
+		gKobitoGreen = new GameObject[GameConst.FOOD_NEXT];
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			gKobitoGreen[i] = Instantiate(preKobitoGreen) as GameObject;
 			gKobitoGreen[i].transform.parent = transform;
@@ -68,7 +68,7 @@ public class GameKobitoNext : MonoBehaviour
 		next = d.next;
 		middlenext = d.middlenext;
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			gKobitoGreen[i].SendMessage("init", d.stage);
 		}
@@ -78,7 +78,7 @@ public class GameKobitoNext : MonoBehaviour
 	{
 		animation.Play(ANIME_NAME_START);
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			gKobitoGreen[i].SendMessage("start");
 		}
@@ -93,7 +93,7 @@ public class GameKobitoNext : MonoBehaviour
 		//アニメ再生
 		CommonFunction.turnAnime(animation, ANIME_NAME_TURN);
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			// An empty next slot is filled this turn only if some filled middle slot names it as
 			// its target.
@@ -154,7 +154,7 @@ public class GameKobitoNext : MonoBehaviour
 	{
 		setInitMove();
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			//ターン
 			gKobitoGreen[i].SendMessage("turnTrable");
@@ -171,7 +171,7 @@ public class GameKobitoNext : MonoBehaviour
 			animation.Stop(ANIME_NAME_TURN);
 		}
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			gKobitoGreen[i].SendMessage("stop");
 		}
@@ -187,7 +187,7 @@ public class GameKobitoNext : MonoBehaviour
 			animation.Play(ANIME_NAME_TURN);
 		}
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			gKobitoGreen[i].SendMessage("restart");
 		}
@@ -198,7 +198,7 @@ public class GameKobitoNext : MonoBehaviour
 		// Parents are reset so game over leaves no character attached to a moving platform.
 		setInitMove();
 		
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			gKobitoGreen[i].SendMessage("over");
 		}
@@ -206,7 +206,7 @@ public class GameKobitoNext : MonoBehaviour
 	
 	private void end(int e)
 	{
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			gKobitoGreen[i].SendMessage("end", e);
 		}
@@ -214,7 +214,7 @@ public class GameKobitoNext : MonoBehaviour
 	
 	private void setInitMove()
 	{
-		for(int i=0; i<5; i++)
+		for(int i=0; i<GameConst.FOOD_NEXT; i++)
 		{
 			gKobitoGreen[i].transform.parent = transform;
 		}

@@ -74,8 +74,8 @@ public class GameKobitoRed : ImageMonoBehaviour
 	{
 		stage = s;
 		gKobitoSweat.SendMessage("init");
-		// The sweat mark takes the position set for the normal facing.
-		gKobitoSweat.SendMessage("setDirect", KOBITO_NORMAL);
+		// The sweat mark takes the position set for the front facing.
+		gKobitoSweat.SendMessage("setDirect", GameConst.KOBITO_DIRECT_F);
 	}
 	
 	private void start()
@@ -93,7 +93,7 @@ public class GameKobitoRed : ImageMonoBehaviour
 	{
 		// About a 10 percent chance per idle turn to nap instead of showing the normal image.
 		iRand = Random.Range(0, 100);
-		if(iRand < 10)
+		if(iRand < GameConst.PERCENT_KOBITO_MIDDLE_SLEEP)
 		{
 			//ターンアニメ再生
 			CommonFunction.turnAnime(animation, ANIME_KOBITO[ANIME_SLEEP]);

@@ -61,12 +61,12 @@ public class GameKobitoSweat : ImageMonoBehaviour
 	{
 		// Ten or fewer but above zero plays the pinch animation; up to 30 plays the milder one;
 		// zero, negative or over 30 clears the mark.
-		if(time<=10 && time>0)
+		if(time<=GameConst.TIME_DANGER && time>0)
 		{
 			//残り数ターンの時
 			CommonFunction.turnAnime(animation, ANIME_NAME[ANIME_DANGER]);
 		}
-		else if(time<=30 && time>0)
+		else if(time<=GameConst.TIME_ATTENTION && time>0)
 		{
 			//中注目時間
 			CommonFunction.turnAnime(animation, ANIME_NAME[ANIME_ATTENTION]);
@@ -123,7 +123,7 @@ public class GameKobitoSweat : ImageMonoBehaviour
 	
 	private void setImageData(int i)
 	{
-		if(direct == 0)
+		if(direct == GameConst.KOBITO_DIRECT_L)
 		{
 			// Facing 0 uses frames two past the given index.
 			setImage(i+2);
