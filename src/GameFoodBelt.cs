@@ -76,9 +76,9 @@ public class GameFoodBelt : MonoBehaviour {
 		POSITION_INIT = new Vector3(1.23f, -3.28f, 0.0f);
 
 		// The 7 by 5 size must match the position table and data.belt, or indexing throws.
-		gFoodBelt = new GameObject[7, 5];
-		for(int i = 0; i < 7; i++) {
-			for(int j = 0; j < 5; j++) {
+		gFoodBelt = new GameObject[GameConst.FOOD_BELT_X, GameConst.FOOD_BELT_Y];
+		for(int i = 0; i < GameConst.FOOD_BELT_X; i++) {
+			for(int j = 0; j < GameConst.FOOD_BELT_Y; j++) {
 				gFoodBelt[i, j] = Instantiate(preFoodBelt) as GameObject;
 				gFoodBelt[i, j].transform.parent = transform;
 				gFoodBelt[i, j].transform.localPosition = POSITION_FOOD_BELT[i, j];
@@ -101,11 +101,11 @@ public class GameFoodBelt : MonoBehaviour {
 
 	void init(MainDataGame d) {
 		data = d;
-		for(int i = 0; i < 7; i++) {
-			for(int j = 0; j < 5; j++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_X; i++) {
+			for(int j = 0; j < GameConst.FOOD_BELT_Y; j++) {
 				// Sorting order is 1150 + i + j * 7, so each cell gets its own value from 1150 to
 				// 1184; for example i=2, j=1 gives 1159.
-				gFoodBelt[i, j].SendMessage("setOrder", 1150 + i + j * 7);
+				gFoodBelt[i, j].SendMessage("setOrder", GameConst.ORDER_FOOD_BELT + i + j * GameConst.FOOD_BELT_X);
 			}
 		}
 	}
@@ -131,9 +131,9 @@ public class GameFoodBelt : MonoBehaviour {
 		// 食べ物の画像
 		setFood();
 		// アニメーション
-		if(data.scene == 1) {
-			for(int i = 0; i < 7; i++) {
-				for(int j = 0; j < 5; j++) {
+		if(data.scene == GameConst.GAME_TRABLE) {
+			for(int i = 0; i < GameConst.FOOD_BELT_X; i++) {
+				for(int j = 0; j < GameConst.FOOD_BELT_Y; j++) {
 					gFoodBelt[i, j].SendMessage("turnTrable");
 				}
 			}
@@ -151,15 +151,15 @@ public class GameFoodBelt : MonoBehaviour {
 			sTime = animation[ANIME_NAME].time;
 			animation.Stop(ANIME_NAME);
 		}
-		for(int i = 0; i < 7; i++) {
-			for(int j = 0; j < 5; j++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_X; i++) {
+			for(int j = 0; j < GameConst.FOOD_BELT_Y; j++) {
 				gFoodBelt[i, j].SendMessage("stop");
 			}
 		}
 	}
 
 	/***
-	 * Pause.
+	 * Resume.
 	 ***/
 	void restart() {
 		// Resumes only an animation that stop actually paused.
@@ -168,8 +168,8 @@ public class GameFoodBelt : MonoBehaviour {
 			animation[ANIME_NAME].time = sTime;
 			animation.Play(ANIME_NAME);
 		}
-		for(int i = 0; i < 7; i++) {
-			for(int j = 0; j < 5; j++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_X; i++) {
+			for(int j = 0; j < GameConst.FOOD_BELT_Y; j++) {
 				gFoodBelt[i, j].SendMessage("restart");
 			}
 		}
@@ -184,8 +184,8 @@ public class GameFoodBelt : MonoBehaviour {
 		// 食べ物の画像
 		setFood();
 		// 元に戻す
-		for(int i = 0; i < 5; i++) {
-			for(int j = 0; j < 7; j++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
+			for(int j = 0; j < GameConst.FOOD_BELT_X; j++) {
 				gFoodBelt[j, i].transform.localPosition = POSITION_FOOD_BELT[j, i];
 			}
 		}
@@ -195,8 +195,8 @@ public class GameFoodBelt : MonoBehaviour {
 	 * 食べ物の画像変更.
 	 ***/
 	void setFood() {
-		for(int i = 0; i < 7; i++) {
-			for(int j = 0; j < 5; j++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_X; i++) {
+			for(int j = 0; j < GameConst.FOOD_BELT_Y; j++) {
 				gFoodBelt[i, j].SendMessage("setImage", data.belt[i, j]);
 			}
 		}

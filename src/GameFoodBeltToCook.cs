@@ -44,7 +44,7 @@ public class GameFoodBeltToCook : MonoBehaviour {
 		data = d;
 		for(int i = 0; i < 5; i++) {
 			// Orders are 1200, 1205, up to 1220, the same values the belt-to-stock slots use.
-			gFoodBeltCook[i].SendMessage("setOrder", 1200 + i * 5);
+			gFoodBeltCook[i].SendMessage("setOrder", GameConst.ORDER_FOOD_BELT_COOK + i * 5);
 		}
 	}
 

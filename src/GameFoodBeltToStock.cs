@@ -24,8 +24,8 @@ public class GameFoodBeltToStock : MonoBehaviour {
 			new Vector3(-0.72f, -1.36f, 0.0f)
 		};
 
-		gFoodBeltStock = new GameObject[5];
-		for(int i = 0; i < 5; i++) {
+		gFoodBeltStock = new GameObject[GameConst.FOOD_BELT_Y];
+		for(int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			gFoodBeltStock[i] = Instantiate(preFoodBeltStock) as GameObject;
 			gFoodBeltStock[i].transform.parent = transform;
 			gFoodBeltStock[i].transform.localPosition = POSITION_FOOD_BTOS[i];
@@ -42,11 +42,11 @@ public class GameFoodBeltToStock : MonoBehaviour {
 
 	void init(MainDataGame d) {
 		data = d;
-		for(int i = 0; i < 5; i++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			// Each slot keeps a reference to its own StatusFood so LateUpdate can read where it
 			// ends up.
 			gFoodBeltStock[i].SendMessage("init", data.beltstock[i]);
-			gFoodBeltStock[i].SendMessage("setOrder", 1200+i*5);
+			gFoodBeltStock[i].SendMessage("setOrder", GameConst.ORDER_FOOD_BELT_STOCK+i*5);
 		}
 	}
 
@@ -54,7 +54,7 @@ public class GameFoodBeltToStock : MonoBehaviour {
 	/// Turns on the position clamping in the slots' LateUpdate.
 	/// </summary>
 	void gameStart() {
-		for(int i = 0; i < 5; i++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			gFoodBeltStock[i].SendMessage("gameStart");
 		}
 	}
@@ -66,7 +66,7 @@ public class GameFoodBeltToStock : MonoBehaviour {
 		// 食べ物の画像
 		setFood();
 		// アニメーション
-		for(int i = 0; i < 5; i++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			// Slots whose food is 0 are skipped for animation and pause.
 			if(data.beltstock[i].food != 0) {
 				gFoodBeltStock[i].SendMessage("turn", data.beltstock[i]);
@@ -78,7 +78,7 @@ public class GameFoodBeltToStock : MonoBehaviour {
 	 * Pause.
 	 ***/
 	void stop() {
-		for(int i = 0; i < 5; i++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			if(data.beltstock[i].food != 0) {
 				gFoodBeltStock[i].SendMessage("stop", data.beltstock[i]);
 			}
@@ -89,7 +89,7 @@ public class GameFoodBeltToStock : MonoBehaviour {
 	 * restart.
 	 ***/
 	void restart() {
-		for(int i = 0; i < 5; i++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			if(data.beltstock[i].food != 0) {
 				gFoodBeltStock[i].SendMessage("restart", data.beltstock[i]);
 			}
@@ -100,7 +100,7 @@ public class GameFoodBeltToStock : MonoBehaviour {
 	 * for the end of the game.
 	 */
 	void end() {
-		for(int i = 0; i < 5; i++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			gFoodBeltStock[i].SendMessage("end");
 		}
 	}
@@ -109,7 +109,7 @@ public class GameFoodBeltToStock : MonoBehaviour {
 	 * 食べ物の画像変更.
 	 ***/
 	void setFood() {
-		for(int i = 0; i < 5; i++) {
+		for(int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			gFoodBeltStock[i].SendMessage("setImage", data.beltstock[i].food);
 		}
 	}

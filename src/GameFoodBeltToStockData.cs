@@ -127,7 +127,7 @@ public class GameFoodBeltToStockData : MonoBehaviour {
 	}
 
 	/***
-	 * Pause.
+	 * Resume.
 	 ***/
 	void restart(StatusFood f) {
 		if(bAnime[f.current]) {

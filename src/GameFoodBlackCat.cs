@@ -46,7 +46,7 @@ public class GameFoodBlackCat : MonoBehaviour {
 		gFoodData.transform.parent = transform;
 		gFoodData.transform.localPosition = Vector3.zero;
 		// Fixed order 1010 puts the cat above the cook-to-middle slots, which use 1000 to 1009.
-		gFoodData.renderer.sortingOrder = 1010;
+		gFoodData.renderer.sortingOrder = GameConst.ORDER_FOOD_BLACKCAT;
 
 		// アニメーション
 		ANIME_NAME = "game_food_blackcat";
@@ -84,8 +84,8 @@ public class GameFoodBlackCat : MonoBehaviour {
 	 */
 	void init(MainDataGame d) {
 		data = d;
-		// The cat always shows image 37, whatever food it carries.
-		gFoodData.SendMessage("setImage", 37);
+		// The cat always shows the witch food, whatever food it carries.
+		gFoodData.SendMessage("setImage", GameConst.FOOD_WITCH);
 	}
 
 	void gameStart() {
@@ -119,7 +119,7 @@ public class GameFoodBlackCat : MonoBehaviour {
 	}
 
 	/***
-	 * Pause.
+	 * Resume.
 	 ***/
 	void restart() {
 		if(data.catmiddle.food != 0) {

@@ -60,7 +60,7 @@ public class GameFoodCookToMiddle : MonoBehaviour {
 		data = d;
 		for(int i = 0; i < 10; i++) {
 			// Orders 1000 to 1009, below the cat's 1010.
-			gFoodCookMiddle[i].SendMessage("setOrder", 1000 + i);
+			gFoodCookMiddle[i].SendMessage("setOrder", GameConst.ORDER_FOOD_COOK_MIDDLE + i);
 		}
 	}
 

@@ -25,13 +25,13 @@ public class GameFoodLost : MonoBehaviour
 						new Vector3( 1.56f, 0.00f, 0.0f ),
 						new Vector3( 2.08f, 0.00f, 0.0f )
 				};
-				gFoodData = new GameObject[ 5 ];
-				for( int i = 0; i < 5; i++ ){
+				gFoodData = new GameObject[ GameConst.FOOD_LOST ];
+				for( int i = 0; i < GameConst.FOOD_LOST; i++ ){
 						gFoodData[ i ] = Instantiate( preFoodData ) as GameObject;
 						gFoodData[ i ].transform.parent = transform;
 						gFoodData[ i ].transform.localPosition = POSITION_FOOD_LOST[ i ];
 						// Sort orders 1410 to 1414, so each item draws over the one on its left.
-						gFoodData[ i ].renderer.sortingOrder = 1410 + i;
+						gFoodData[ i ].renderer.sortingOrder = GameConst.ORDER_FOOD_LOST + i;
 				}
 				ANIME_NAME = "game_food_lost";
 				bAnime = false;
@@ -73,7 +73,7 @@ public class GameFoodLost : MonoBehaviour
 		}
 		private void setFood()
 		{
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_LOST; i++ ){
 						// Assumes data.lost holds at least five entries; the value is passed
 						// straight through as the image index.
 						gFoodData[ i ].SendMessage( "setImage", data.lost[ i ] );

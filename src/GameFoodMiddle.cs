@@ -23,8 +23,8 @@ public class GameFoodMiddle : MonoBehaviour
 						new Vector3( 4.16f, 0.00f, 0.0f ),
 						new Vector3( 4.68f, 0.00f, 0.0f )
 				};
-				gFoodMiddle = new GameObject[ 10 ];
-				for( int i = 0; i < 10; i++ ){
+				gFoodMiddle = new GameObject[ GameConst.FOOD_MIDDLE ];
+				for( int i = 0; i < GameConst.FOOD_MIDDLE; i++ ){
 						gFoodMiddle[ i ] = Instantiate( preFoodMiddle ) as GameObject;
 						gFoodMiddle[ i ].transform.parent = transform;
 						gFoodMiddle[ i ].transform.localPosition = POSITION_FOOD_MIDDLE[ i ];
@@ -38,7 +38,7 @@ public class GameFoodMiddle : MonoBehaviour
 		}
 		private void init( MainDataGame d )
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_MIDDLE; i++ ){
 						gFoodMiddle[ i ].SendMessage( "init", d.middle[ i ] );
 						// Index i becomes the slot's draw order, 1020 + i in GameFoodMiddleData.
 						gFoodMiddle[ i ].SendMessage( "setOrder", i );
@@ -46,25 +46,25 @@ public class GameFoodMiddle : MonoBehaviour
 		}
 		private void gameStart()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_MIDDLE; i++ ){
 						gFoodMiddle[ i ].SendMessage( "gameStart" );
 				}
 		}
 		private void turn()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_MIDDLE; i++ ){
 						gFoodMiddle[ i ].SendMessage( "turn" );
 				}
 		}
 		private void stop()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_MIDDLE; i++ ){
 						gFoodMiddle[ i ].SendMessage( "stop" );
 				}
 		}
 		private void restart()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_MIDDLE; i++ ){
 						gFoodMiddle[ i ].SendMessage( "restart" );
 				}
 		}
@@ -74,14 +74,14 @@ public class GameFoodMiddle : MonoBehaviour
 		/// </summary>
 		private void over()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_MIDDLE; i++ ){
 						gFoodMiddle[ i ].transform.localPosition = POSITION_FOOD_MIDDLE[ i ];
 						gFoodMiddle[ i ].SendMessage( "over" );
 				}
 		}
 		private void end()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_MIDDLE; i++ ){
 						gFoodMiddle[ i ].SendMessage( "end" );
 				}
 		}

@@ -76,9 +76,9 @@ public class GameFoodMiddleData : MonoBehaviour
 		}
 		private void setOrder( int i )
 		{
-				// Offsets by 1020 so middle items draw above the stock (1400s excluded) range at
-				// lower values and each keeps a steady left-to-right order.
-				gFoodData.renderer.sortingOrder = 1020 + i;
+				// Offsets by 1020 so middle items draw above cook-to-middle (1000) and the cat (1010)
+				// but below the stock (1400), and each keeps a steady left-to-right order.
+				gFoodData.renderer.sortingOrder = GameConst.ORDER_FOOD_MIDDLE + i;
 		}
 		/// <summary>
 		/// Holds a reference to the StatusFood; later reads see whatever values it holds at that

@@ -40,7 +40,7 @@ public class GameFoodMiddleToNext : MonoBehaviour
 				for( int i = 0; i < 5; i++ ){
 						// Draw order 1100 + i is only a start value; turn changes it to 1100 +
 						// after.
-						gFoodMiddleNext[ i ].SendMessage( "setOrder", 1100 + i );
+						gFoodMiddleNext[ i ].SendMessage( "setOrder", GameConst.ORDER_FOOD_MIDDLE_NEXT + i );
 				}
 		}
 		private void turn()

@@ -55,7 +55,7 @@ public class GameFoodMiddleToNextData : MonoBehaviour
 				CommonFunction.turnAnime( animation, getAnimeName( f ) );
 				// Draw order follows the destination, so items that end on the right draw on top,
 				// matching GameFoodNext.
-				setOrder( 1100 + f.after );
+				setOrder( GameConst.ORDER_FOOD_MIDDLE_NEXT + f.after );
 		}
 		private void stop( StatusFood f )
 		{

@@ -27,8 +27,8 @@ public class GameFoodNext : MonoBehaviour
 						new Vector3( -0.57f, -1.02f, 0.0f ),
 						new Vector3( -0.76f, -1.36f, 0.0f )
 				};
-				gFoodNext = new GameObject[ 5 ];
-				for( int i = 0; i < 5; i++ ){
+				gFoodNext = new GameObject[ GameConst.FOOD_NEXT ];
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ] = Instantiate( preFoodNext ) as GameObject;
 						gFoodNext[ i ].transform.parent = transform;
 						gFoodNext[ i ].transform.localPosition = POSITION_FOOD_NEXT[ i ];
@@ -46,8 +46,8 @@ public class GameFoodNext : MonoBehaviour
 		private void init( MainDataGame d )
 		{
 				data = d;
-				for( int i = 0; i < 5; i++ ){
-						gFoodNext[ i ].SendMessage( "setOrder", 1100 + i );
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
+						gFoodNext[ i ].SendMessage( "setOrder", GameConst.ORDER_FOOD_NEXT + i );
 				}
 		}
 		private void turn()
@@ -57,7 +57,7 @@ public class GameFoodNext : MonoBehaviour
 				setInitMove();
 				setFood();
 				CommonFunction.turnAnime( animation, ANIME_NAME );
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						// Tumbling items are left to GameFoodNextTumble; here they stay blank, set
 						// in setFood.
 						if( data.next[ i ].tumble == false ){
@@ -82,7 +82,7 @@ public class GameFoodNext : MonoBehaviour
 				}
 				// Pause is sent to all five children; each child stores state only if its own clip
 				// is playing.
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ].SendMessage( "stopNext", i );
 				}
 		}
@@ -93,7 +93,7 @@ public class GameFoodNext : MonoBehaviour
 						animation[ ANIME_NAME ].time = sTime;
 						animation.Play( ANIME_NAME );
 				}
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ].SendMessage( "restartNext", i );
 				}
 		}
@@ -104,7 +104,7 @@ public class GameFoodNext : MonoBehaviour
 		}
 		private void setFood()
 		{
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						if( data.next[ i ].tumble == true ){
 								gFoodNext[ i ].SendMessage( "setImageClear" );
 						}else{
@@ -114,13 +114,13 @@ public class GameFoodNext : MonoBehaviour
 		}
 		private void clearFood()
 		{
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ].SendMessage( "setImageClear" );
 				}
 		}
 		private void setInitMove()
 		{
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ].SendMessage( "initPosition" );
 				}
 		}

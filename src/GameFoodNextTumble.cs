@@ -28,8 +28,8 @@ public class GameFoodNextTumble : MonoBehaviour
 						new Vector3( -0.57f, -1.02f, 0.0f ),
 						new Vector3( -0.76f, -1.36f, 0.0f )
 				};
-				gFoodNext = new GameObject[ 5 ];
-				for( int i = 0; i < 5; i++ ){
+				gFoodNext = new GameObject[ GameConst.FOOD_NEXT ];
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ] = Instantiate( preFoodNext ) as GameObject;
 						gFoodNext[ i ].transform.parent = transform;
 						gFoodNext[ i ].transform.localPosition = POSITION_FOOD_NEXT[ i ];
@@ -44,8 +44,8 @@ public class GameFoodNextTumble : MonoBehaviour
 		private void init( MainDataGame d )
 		{
 				data = d;
-				for( int i = 0; i < 5; i++ ){
-						gFoodNext[ i ].SendMessage( "setOrder", 1100 + i );
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
+						gFoodNext[ i ].SendMessage( "setOrder", GameConst.ORDER_FOOD_NEXT + i );
 				}
 		}
 		private void Start()
@@ -59,7 +59,7 @@ public class GameFoodNextTumble : MonoBehaviour
 				setInitMove();
 				setFood();
 				CommonFunction.turnAnime( animation, ANIME_NAME );
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						// The opposite test to GameFoodNext: only tumbling items animate here.
 						if( data.next[ i ].tumble == true ){
 								gFoodNext[ i ].SendMessage( "turnNext", i );
@@ -80,7 +80,7 @@ public class GameFoodNextTumble : MonoBehaviour
 				}
 				// All five children get the pause call; non-tumbling ones have no playing clip and
 				// store nothing.
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ].SendMessage( "stopNext", i );
 				}
 		}
@@ -91,7 +91,7 @@ public class GameFoodNextTumble : MonoBehaviour
 						animation[ ANIME_NAME ].time = sTime;
 						animation.Play( ANIME_NAME );
 				}
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ].SendMessage( "restartNext", i );
 				}
 		}
@@ -105,7 +105,7 @@ public class GameFoodNextTumble : MonoBehaviour
 		/// </summary>
 		private void setFood()
 		{
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						if( data.next[ i ].tumble == true ){
 								gFoodNext[ i ].SendMessage( "setImage", data.next[ i ].food );
 						}else{
@@ -115,13 +115,13 @@ public class GameFoodNextTumble : MonoBehaviour
 		}
 		private void clearFood()
 		{
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ].SendMessage( "setImageClear" );
 				}
 		}
 		private void setInitMove()
 		{
-				for( int i = 0; i < 5; i++ ){
+				for( int i = 0; i < GameConst.FOOD_NEXT; i++ ){
 						gFoodNext[ i ].SendMessage( "initPosition" );
 				}
 		}

@@ -23,8 +23,8 @@ public class GameFoodStock : MonoBehaviour
 						new Vector3( 4.16f, 0.00f, 0.0f ),
 						new Vector3( 4.68f, 0.00f, 0.0f )
 				};
-				gFoodStock = new GameObject[ 10 ];
-				for( int i = 0; i < 10; i++ ){
+				gFoodStock = new GameObject[ GameConst.FOOD_STOCK ];
+				for( int i = 0; i < GameConst.FOOD_STOCK; i++ ){
 						gFoodStock[ i ] = Instantiate( preFoodStock ) as GameObject;
 						gFoodStock[ i ].transform.parent = transform;
 						gFoodStock[ i ].transform.localPosition = POSITION_FOOD_STOCK[ i ];
@@ -38,7 +38,7 @@ public class GameFoodStock : MonoBehaviour
 		}
 		private void init( MainDataGame d )
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_STOCK; i++ ){
 						gFoodStock[ i ].SendMessage( "init", d.stock[ i ] );
 						// Index i becomes the slot's draw order, 1400 + i in GameFoodStockData.
 						gFoodStock[ i ].SendMessage( "setOrder", i );
@@ -46,25 +46,25 @@ public class GameFoodStock : MonoBehaviour
 		}
 		private void gameStart()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_STOCK; i++ ){
 						gFoodStock[ i ].SendMessage( "gameStart" );
 				}
 		}
 		private void turn()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_STOCK; i++ ){
 						gFoodStock[ i ].SendMessage( "turn" );
 				}
 		}
 		private void stop()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_STOCK; i++ ){
 						gFoodStock[ i ].SendMessage( "stop" );
 				}
 		}
 		private void restart()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_STOCK; i++ ){
 						gFoodStock[ i ].SendMessage( "restart" );
 				}
 		}
@@ -73,14 +73,14 @@ public class GameFoodStock : MonoBehaviour
 		/// </summary>
 		private void over()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_STOCK; i++ ){
 						gFoodStock[ i ].transform.localPosition = POSITION_FOOD_STOCK[ i ];
 						gFoodStock[ i ].SendMessage( "over" );
 				}
 		}
 		private void end()
 		{
-				for( int i = 0; i < 10; i++ ){
+				for( int i = 0; i < GameConst.FOOD_STOCK; i++ ){
 						gFoodStock[ i ].SendMessage( "end" );
 				}
 		}

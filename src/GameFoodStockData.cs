@@ -77,7 +77,7 @@ public class GameFoodStockData : MonoBehaviour
 		{
 				// 1400 + i draws stock above the middle row and next items, and below the lost row
 				// at 1410.
-				gFoodData.renderer.sortingOrder = 1400 + i;
+				gFoodData.renderer.sortingOrder = GameConst.ORDER_FOOD_STOCK + i;
 		}
 		private void init( StatusFood s )
 		{

@@ -21,7 +21,7 @@ public class GameFoodStockToCook : MonoBehaviour {
      */
     void Awake () {
 		// フードオブジェクトの設置座標
-		POSITION_FOOD_COOK = new Vector3[10];
+		POSITION_FOOD_COOK = new Vector3[GameConst.FOOD_STOCK];
 		// １番目の設置座標
 		POSITION_FOOD_COOK[0] = new Vector3(0.0f,0.0f,0.0f);
 
@@ -45,8 +45,8 @@ public class GameFoodStockToCook : MonoBehaviour {
 		POSITION_FOOD_COOK[9] = new Vector3(4.68f,0.00f,0.0f);
 		
 		// オブジェクトを作る
-		gFoodStockCook = new GameObject[10];
-		for (int loop=0; loop<10; loop++) {
+		gFoodStockCook = new GameObject[GameConst.FOOD_STOCK];
+		for (int loop=0; loop<GameConst.FOOD_STOCK; loop++) {
 			gFoodStockCook[loop] = Instantiate(preFoodStockCook) as GameObject;
 			
 			// Parenting before setting localPosition makes the slot offsets relative to this
@@ -75,10 +75,10 @@ public class GameFoodStockToCook : MonoBehaviour {
         data = d;
 
         // ソートオーダー設定
-        for (int loop=0; loop<10; loop++){
+        for (int loop=0; loop<GameConst.FOOD_STOCK; loop++){
             // Sorting orders run 1410..1419, so slots further right draw over their left
             // neighbours.
-            gFoodStockCook[loop].SendMessage("setOrder",(1410 + loop));
+            gFoodStockCook[loop].SendMessage("setOrder",(GameConst.ORDER_FOOD_STOCK_COOK + loop));
         }
     }
     
@@ -89,9 +89,9 @@ public class GameFoodStockToCook : MonoBehaviour {
         // Images are refreshed for every slot first, including empty ones, so an emptied slot
         // loses its old picture before the flips start.
         setFood();
-        for (int loop=0; loop<10; loop++){
+        for (int loop=0; loop<GameConst.FOOD_STOCK; loop++){
             // Food value 0 marks an empty slot; empty slots get no flip, pause or resume message.
-            if (data.stockcook[loop].food != 0) {
+            if (data.stockcook[loop].food != GameConst.FOOD_NONE) {
                 gFoodStockCook[loop].SendMessage("turn",data.stockcook[loop]);
             }
         }
@@ -101,8 +101,8 @@ public class GameFoodStockToCook : MonoBehaviour {
      * 食材を半分めくる
      */
     void turnHalf() {
-        for (int loop=0; loop<10; loop++){
-            if (data.stockcook[loop].food != 0) {
+        for (int loop=0; loop<GameConst.FOOD_STOCK; loop++){
+            if (data.stockcook[loop].food != GameConst.FOOD_NONE) {
                 gFoodStockCook[loop].SendMessage("turnHalf");
             }
         }
@@ -112,8 +112,8 @@ public class GameFoodStockToCook : MonoBehaviour {
      * アニメーションを一時停止する
      */
     void stop() {
-        for (int loop=0; loop<10; loop++){
-            if (data.stockcook[loop].food != 0) {
+        for (int loop=0; loop<GameConst.FOOD_STOCK; loop++){
+            if (data.stockcook[loop].food != GameConst.FOOD_NONE) {
                 // The slot status is passed so the child can find which animation clip belongs to
                 // it.
                 gFoodStockCook[loop].SendMessage("stop",data.stockcook[loop]);
@@ -125,8 +125,8 @@ public class GameFoodStockToCook : MonoBehaviour {
      * アニメーションを再開する
      */
     void restart() {
-        for (int loop=0; loop<10; loop++){
-            if (data.stockcook[loop].food != 0) {
+        for (int loop=0; loop<GameConst.FOOD_STOCK; loop++){
+            if (data.stockcook[loop].food != GameConst.FOOD_NONE) {
                 gFoodStockCook[loop].SendMessage("restart",data.stockcook[loop]);
             }
         }
@@ -136,7 +136,7 @@ public class GameFoodStockToCook : MonoBehaviour {
     * フードの写真を変更する
     */
    void setFood() {
-        for (int loop=0; loop<10; loop++){
+        for (int loop=0; loop<GameConst.FOOD_STOCK; loop++){
             gFoodStockCook[loop].SendMessage("setImage",data.stockcook[loop].food);
         }
     }

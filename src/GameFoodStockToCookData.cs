@@ -41,9 +41,9 @@ public class GameFoodStockToCookData : MonoBehaviour {
             {"game_food_cook01","game_food_cook02","game_food_cook03","game_food_cook04"}
         };
         
-        bAnime = new bool[10,4];
-        sTime = new float[10,4];
-        for (int i=0; i<10; i++) {
+        bAnime = new bool[GameConst.FOOD_STOCK,4];
+        sTime = new float[GameConst.FOOD_STOCK,4];
+        for (int i=0; i<GameConst.FOOD_STOCK; i++) {
             for (int j=0; j<4; j++) {
                 bAnime[i,j] = false;
                 sTime[i,j] = 0.0f;

@@ -25,7 +25,7 @@ public class GameFoodTrableWitch : MonoBehaviour {
      */
     void Awake () {
 		// フードオブジェクトの設置座標
-		POSITION_FOOD_TRABLE = new Vector3[5];
+		POSITION_FOOD_TRABLE = new Vector3[GameConst.FOOD_TRABLE];
 		// １番目の設置座標
 		POSITION_FOOD_TRABLE[0] = new Vector3(0.0f,0.0f,0.0f);
 		// ２番目の設置座標
@@ -38,8 +38,8 @@ public class GameFoodTrableWitch : MonoBehaviour {
 		POSITION_FOOD_TRABLE[4] = new Vector3(-0.72f,-1.86f,0.0f);
 		
 		// オブジェクトを作る
-		gFoodTrable = new GameObject[5];
-		for (int loop=0; loop<5; loop++) {
+		gFoodTrable = new GameObject[GameConst.FOOD_TRABLE];
+		for (int loop=0; loop<GameConst.FOOD_TRABLE; loop++) {
 			gFoodTrable[loop] = Instantiate(preFoodTrable) as GameObject;
 			
 			gFoodTrable[loop].transform.parent = transform;
@@ -74,9 +74,9 @@ public class GameFoodTrableWitch : MonoBehaviour {
         data = d;
 
         // ソートオーダー設定
-        for (int loop=0; loop<5; loop++){
+        for (int loop=0; loop<GameConst.FOOD_TRABLE; loop++){
             // Orders step by 5 (1204, 1209, ... 1224), so lower slots draw over upper ones.
-            gFoodTrable[loop].SendMessage("setOrder",(1204 + (loop * 5)));
+            gFoodTrable[loop].SendMessage("setOrder",(GameConst.ORDER_FOOD_TRABLE + (loop * 5)));
         }
     }
     
@@ -93,11 +93,11 @@ public class GameFoodTrableWitch : MonoBehaviour {
     void turnTrable() {
         setFood();
 
-        // In scene 1 every occupied slot animates, with the trableClean slot taking the clean clip
+        // In the GAME_TRABLE scene every occupied slot animates, with the trableClean slot taking the clean clip
         // and the rest the stay clip. In other scenes only the trableClean slot animates.
-        if (data.scene == 1) {
+        if (data.scene == GameConst.GAME_TRABLE) {
             // 清掃位置と滞在位置のアニメーションを動かす。
-            for (int loop=0; loop<5; loop++){
+            for (int loop=0; loop<GameConst.FOOD_TRABLE; loop++){
                 if (data.trable[loop] != 0) {
                     if (loop == data.trableClean) {
                         gFoodTrable[loop].SendMessage("turnTrableClean",loop);
@@ -108,7 +108,7 @@ public class GameFoodTrableWitch : MonoBehaviour {
             }
         } else {
             // 清掃位置のみアニメーションを動かす。
-            for (int loop=0; loop<5; loop++){
+            for (int loop=0; loop<GameConst.FOOD_TRABLE; loop++){
                 if ((data.trable[loop] != 0) && (loop == data.trableClean)) {
                     // The child maps this index to clip (i - 1) + 10, so trableClean must be 1..4
                     // here; index 0 falls on a stay clip instead.
@@ -122,7 +122,7 @@ public class GameFoodTrableWitch : MonoBehaviour {
      * アニメーションを一時停止する
      */
     void stop() {
-        for (int loop=0; loop<5; loop++){
+        for (int loop=0; loop<GameConst.FOOD_TRABLE; loop++){
             if (data.trable[loop] != 0) {
                 gFoodTrable[loop].SendMessage("stop");
             }
@@ -133,7 +133,7 @@ public class GameFoodTrableWitch : MonoBehaviour {
      * アニメーションを再開する
      */
     void restart() {
-        for (int loop=0; loop<5; loop++){
+        for (int loop=0; loop<GameConst.FOOD_TRABLE; loop++){
             if (data.trable[loop] != 0) {
                 gFoodTrable[loop].SendMessage("restart");
             }
@@ -147,7 +147,7 @@ public class GameFoodTrableWitch : MonoBehaviour {
         setFood();
         
         // 状態をすべての食材に表示する。
-        for (int loop=0; loop<5; loop++){
+        for (int loop=0; loop<GameConst.FOOD_TRABLE; loop++){
             if (data.trable[loop] != 0) {
                 // At game end every occupied slot shows its stay clip, whatever the trableClean
                 // value is.
@@ -160,7 +160,7 @@ public class GameFoodTrableWitch : MonoBehaviour {
      * フードの写真を変更する
      */
     void setFood() {
-        for (int loop=0; loop<5; loop++){
+        for (int loop=0; loop<GameConst.FOOD_TRABLE; loop++){
             gFoodTrable[loop].SendMessage("setImage",data.trable[loop]);
         }
     }

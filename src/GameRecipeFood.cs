@@ -96,7 +96,7 @@ public class GameRecipeFood : MonoBehaviour {
 	//******************************
 	private void setInitFoodWaku() {
 		for(int i=0;i<6;i++) {
-			if(card.food[i] == 0) {
+			if(card.food[i] == GameConst.FOOD_NONE) {
 				gFoodWaku[i].SendMessage("setImage", WAKU_NONE);
 				// A slot with no ingredient gets the faint frame and an empty image.
 				gFoodWaku[i].SendMessage("setFood", 0);
@@ -106,7 +106,7 @@ public class GameRecipeFood : MonoBehaviour {
 				//食材を表示しない場合にはメッセージ送信
 				if(!display) {
 					// A hidden card sends -1 to each filled slot.
-					gFoodWaku[i].SendMessage("setFood", -1);
+					gFoodWaku[i].SendMessage("setFood", GameConst.FOOD_HATENA);
 				}
 			}
 		}

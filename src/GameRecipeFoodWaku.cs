@@ -35,7 +35,7 @@ public class GameRecipeFoodWaku : ImageMonoBehaviour
     private void setFood(int f)
     {
         // -1 means the food is not yet known, so the placeholder is shown instead of an image.
-        if (f != -1)
+        if (f != GameConst.FOOD_HATENA)
         {
             gFood.SendMessage("setImage", f);
             gFood.renderer.enabled = true;

@@ -133,13 +133,13 @@ public class GameWaku : MonoBehaviour {
 
 		// Four layers per cell: cursor, cursor top, selection, selection top; each is shown or
 		// hidden through its renderer.
-		gWakuData		= new GameObject[7,5];
-		gWakuDataOn		= new GameObject[7,5];
-		gWakuSelect		= new GameObject[7,5];
-		gWakuSelectOn	= new GameObject[7,5];
+		gWakuData		= new GameObject[GameConst.FOOD_BELT_X,GameConst.FOOD_BELT_Y];
+		gWakuDataOn		= new GameObject[GameConst.FOOD_BELT_X,GameConst.FOOD_BELT_Y];
+		gWakuSelect		= new GameObject[GameConst.FOOD_BELT_X,GameConst.FOOD_BELT_Y];
+		gWakuSelectOn	= new GameObject[GameConst.FOOD_BELT_X,GameConst.FOOD_BELT_Y];
 
-		for( int i=0; i<7; i++ ){
-			for( int j=0; j<5; j++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_X; i++ ){
+			for( int j=0; j<GameConst.FOOD_BELT_Y; j++ ){
 				gWakuData[i,j]					= GameObject.Instantiate( preWakuData)	as GameObject;
 				gWakuData[i,j].transform.parent	= this.transform;
 				gWakuData[i,j].transform.localPosition = POSITION_WAKU[i,j];
@@ -162,9 +162,9 @@ public class GameWaku : MonoBehaviour {
 			}
 		}
 		
-		gWakuIn			= new GameObject[5];
+		gWakuIn			= new GameObject[GameConst.FOOD_BELT_Y];
 		
-		for( int i=0; i<5; i++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 			gWakuIn[i]					= GameObject.Instantiate( preWakuData)	as GameObject;
 			gWakuIn[i].transform.parent	= this.transform;
 			gWakuIn[i].transform.localPosition = POSITION_WAKU_IN[i];
@@ -195,8 +195,8 @@ public class GameWaku : MonoBehaviour {
 		data		= d;
 		
 		//--- イメージを設定
-		for( int i=0; i<7; i++ ){
-			for( int j=0; j<5; j++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_X; i++ ){
+			for( int j=0; j<GameConst.FOOD_BELT_Y; j++ ){
 				gWakuData[i,j].SendMessage( "setImage", IMAGE_BLUE);
 				gWakuDataOn[i,j].SendMessage( "setImage", IMAGE_BLUE_ON);
 				gWakuSelect[i,j].SendMessage( "setImage", IMAGE_YELLOW);
@@ -204,7 +204,7 @@ public class GameWaku : MonoBehaviour {
 			}
 		}
 
-		for( int i=0; i<5; i++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 			gWakuIn[i].SendMessage( "setImage", IMAGE_BLUE);
 		}
 		
@@ -223,8 +223,8 @@ public class GameWaku : MonoBehaviour {
 		//--- 枠をアニメーション
 		CommonFunction.turnAnime( animation, ANIME_NAME);
 		
-		for( int i=0; i<7; i++ ){
-			for( int j=0; j<5; j++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_X; i++ ){
+			for( int j=0; j<GameConst.FOOD_BELT_Y; j++ ){
 				gWakuDataOn[i,j].SendMessage( "turn");
 				gWakuSelectOn[i,j].SendMessage( "turn");
 				// Only the last column leaves the belt, so only its base layers get the exit clip.
@@ -235,7 +235,7 @@ public class GameWaku : MonoBehaviour {
 			}
 		}
 
-		for( int i=0; i<5; i++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 			gWakuIn[i].SendMessage( "turnIn");
 		}
 	}
@@ -251,19 +251,19 @@ public class GameWaku : MonoBehaviour {
 		//--- オブジェクトの位置をずらす
 		transform.localPosition		= POSITION_INIT;
 
-		for( int i=0; i<7; i++ ){
-			for( int j=0; j<5; j++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_X; i++ ){
+			for( int j=0; j<GameConst.FOOD_BELT_Y; j++ ){
 				gWakuDataOn[i,j].SendMessage( "turn");
 				gWakuSelectOn[i,j].SendMessage( "turn");
 			}
 		}
 
-		for( int i=0; i<5; i++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 			gWakuData[6,i].SendMessage( "turnOutTrable");
 			gWakuSelect[6,i].SendMessage( "turnOutTrable");
 		}
 
-		for( int i=0; i<5; i++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 			gWakuIn[i].SendMessage( "turnInTrable");
 		}
 	}
@@ -278,8 +278,8 @@ public class GameWaku : MonoBehaviour {
 			animation.Stop( ANIME_NAME);
 		}
 
-		for( int i=0; i<7; i++ ){
-			for( int j=0; j<5; j++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_X; i++ ){
+			for( int j=0; j<GameConst.FOOD_BELT_Y; j++ ){
 				gWakuDataOn[i,j].SendMessage( "stop");
 				gWakuSelectOn[i,j].SendMessage( "stop");
 
@@ -290,7 +290,7 @@ public class GameWaku : MonoBehaviour {
 			}
 		}
 
-		for( int i=0; i<5; i++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 			gWakuIn[i].SendMessage( "stopIn");
 		}
 	}
@@ -302,8 +302,8 @@ public class GameWaku : MonoBehaviour {
 			animation.Play( ANIME_NAME);
 		}
 
-		for( int i=0; i<7; i++ ){
-			for( int j=0; j<5; j++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_X; i++ ){
+			for( int j=0; j<GameConst.FOOD_BELT_Y; j++ ){
 				gWakuDataOn[i,j].SendMessage( "restart");
 				gWakuSelectOn[i,j].SendMessage( "restart");
 				
@@ -314,7 +314,7 @@ public class GameWaku : MonoBehaviour {
 			}
 		}
 
-		for( int i=0; i<5; i++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 			gWakuIn[i].SendMessage( "restartIn");
 		}
 	}
@@ -335,21 +335,21 @@ public class GameWaku : MonoBehaviour {
 			//--- 縦長
 			if ( data.frame.select) {
 				//--- 縦長で、選択
-				for( int i=0; i<5; i++ ){
+				for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 					gWakuSelect[data.frame.sx,i].renderer.enabled	= true;
 					gWakuSelectOn[data.frame.sx,i].renderer.enabled	= true;
 				}
 				
 				if ( data.frame.x != data.frame.sx) {
 					//--- 縦長と選択の場所が違う場合は、縦長枠も表示する
-					for( int i=0; i<5; i++ ){
+					for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 						gWakuData[data.frame.x,i].renderer.enabled		= true;
 						gWakuDataOn[data.frame.x,i].renderer.enabled	= true;
 					}
 				}
 			} else {
 				//--- 縦長で、非選択
-				for( int i=0; i<5; i++ ){
+				for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 					gWakuData[data.frame.x,i].renderer.enabled		= true;
 					gWakuDataOn[data.frame.x,i].renderer.enabled	= true;
 				}
@@ -358,7 +358,7 @@ public class GameWaku : MonoBehaviour {
 			// When column 6 is framed, the matching entry cells are lit as well.
 			if ( data.frame.x == 6) {
 				//--- シャベル枠を表示
-				for( int i=0; i<5; i++ ){
+				for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 					gWakuIn[i].renderer.enabled		= true;
 				}
 			}
@@ -389,8 +389,8 @@ public class GameWaku : MonoBehaviour {
 
 	private void clearWaku () {
 		//--- 全体枠の削除
-		for( int i=0; i<7; i++ ){
-			for( int j=0; j<5; j++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_X; i++ ){
+			for( int j=0; j<GameConst.FOOD_BELT_Y; j++ ){
 				gWakuData[i,j].renderer.enabled		= false;
 				gWakuDataOn[i,j].renderer.enabled	= false;
 				gWakuSelect[i,j].renderer.enabled	= false;
@@ -399,7 +399,7 @@ public class GameWaku : MonoBehaviour {
 		}
 
 		//--- シャベル枠の表示をクリア
-		for( int i=0; i<5; i++ ){
+		for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 			gWakuIn[i].renderer.enabled		= false;
 		}
 	}

@@ -73,19 +73,19 @@ public class MainDataGame
 		timeelapse = 0;
 		timetrable = 0;
 
-		next = createFoods (5);
+		next = createFoods (GameConst.FOOD_NEXT);
 		// The belt is 7 rows by 5 columns, matching the five next, beltstock and beltcook slots.
-		belt = new int[7,5];
-		beltstock = createFoods (5);
-		beltcook = createFoods (5);
-		stock = createFoods (10);
-		stockcook = createFoods (10);
-		lost = new int[5];
-		cookmiddle = createFoods (10);
-		middle = createFoods (10);
+		belt = new int[GameConst.FOOD_BELT_X,GameConst.FOOD_BELT_Y];
+		beltstock = createFoods (GameConst.FOOD_BELT_Y);
+		beltcook = createFoods (GameConst.FOOD_BELT_Y);
+		stock = createFoods (GameConst.FOOD_STOCK);
+		stockcook = createFoods (GameConst.FOOD_STOCK);
+		lost = new int[GameConst.FOOD_LOST];
+		cookmiddle = createFoods (GameConst.FOOD_MIDDLE);
+		middle = createFoods (GameConst.FOOD_MIDDLE);
 		catmiddle = new StatusFood();
-		trable = new int[5];
-		middlenext = createFoods (5);
+		trable = new int[GameConst.FOOD_TRABLE];
+		middlenext = createFoods (GameConst.FOOD_NEXT);
 		frame = new StatusFrame();
 		// Four recipe cards, each created up front so callers never see a null slot.
 		card = new StatusCard[4];
