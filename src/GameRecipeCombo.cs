@@ -125,9 +125,9 @@ public class GameRecipeCombo : MonoBehaviour {
 		//コンボが2以上ならアニメ
 		if(wCombo != c && c > 1) {
 			//100以上なら99に制限
-			if(c > 99) {
+			if(c > GameConst.MAX_RECIPE_COMBO) {
 				// Above 99 the value is clamped before animating, since only two digits exist.
-				c = 99;
+				c = GameConst.MAX_RECIPE_COMBO;
 			}
 			//アニメーション
 			startAnimation(c);
@@ -220,7 +220,7 @@ public class GameRecipeCombo : MonoBehaviour {
 		// stops early at zero, so [1] keeps its old image for one-digit combos.
 		wKeta = 0;
 		//子クラスに各桁表示番号を渡す
-		for(int i=0;i<2;i++) {
+		for(int i=0;i<ITEM_RECIPE_COMBO;i++) {
 			//最後なら終わり
 			if(wSuji == 0) {
 				break;

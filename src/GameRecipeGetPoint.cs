@@ -9,7 +9,7 @@ public class GameRecipeGetPoint : MonoBehaviour
     private const int NUMBER_COMMA = 10;
 
     /// <summary>
-    /// Digit slots run right to left; slots 3 and 7 hold commas, so the gap before and after them
+    /// Digit slots run right to left; slots 3 and 7 hold commas, so the gap before each comma
     /// is smaller.
     /// </summary>
     private Vector3[] POSITION_GET_POINT;
@@ -165,8 +165,8 @@ public class GameRecipeGetPoint : MonoBehaviour
                 }
                 else
                 {
-                    wKeta = wSuji % NUMBER_COMMA;
-                    wSuji = wSuji / NUMBER_COMMA;
+                    wKeta = wSuji % 10;
+                    wSuji = wSuji / 10;
                     gPointNumber[i].SendMessage("setImage", wKeta);
                 }
                 gPointNumber[i].renderer.enabled = true;

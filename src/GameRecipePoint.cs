@@ -53,8 +53,7 @@ public class GameRecipePoint : MonoBehaviour
 
     private void setEnabled(bool b)
     {
-        // Nine matches ITEM_RECIPE_POINT.
-        for(int i=0; i<9; i++)
+        for(int i=0; i<ITEM_RECIPE_POINT; i++)
         {
             gRecipePoint[i].renderer.enabled = b;
         }
@@ -67,7 +66,7 @@ public class GameRecipePoint : MonoBehaviour
 
         for (int i = 0; i < ITEM_RECIPE_POINT; i++)
         {
-            // A value of zero hides every slot.
+            // Once the remaining value is zero the leading slots are hidden; 0 hides all.
             if (wSuji == 0)
             {
                 gRecipePoint[i].renderer.enabled = false;
@@ -82,8 +81,8 @@ public class GameRecipePoint : MonoBehaviour
                 }
                 else
                 {
-                    wKeta = wSuji % NUMBER_COMMA;
-                    wSuji = wSuji / NUMBER_COMMA;
+                    wKeta = wSuji % 10;
+                    wSuji = wSuji / 10;
                     gRecipePoint[i].SendMessage("setImage", wKeta);
                 }
                 gRecipePoint[i].renderer.enabled = true;

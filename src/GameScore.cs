@@ -105,17 +105,17 @@ public class GameScore : MonoBehaviour
         // 2: card point reached, aim for the high point. Title 1: aim for the card point.
         if (data.saveStage[data.stage].hiScore >= data.fileStage[data.stage].highpoint)
         {
-            data.scorehititle = 0;
+            data.scorehititle = GameConst.SCORE_HISCORE;
             data.scorehipoint = data.saveStage[data.stage].hiScore;
         }
         else if (data.saveStage[data.stage].hiScore >= data.fileStage[data.stage].cardpoint)
         {
-            data.scorehititle = 2;
+            data.scorehititle = GameConst.SCORE_HIGH_POINT;
             data.scorehipoint = data.fileStage[data.stage].highpoint;
         }
         else
         {
-            data.scorehititle = 1;
+            data.scorehititle = GameConst.SCORE_TARGET_POINT;
             data.scorehipoint = data.fileStage[data.stage].cardpoint;
         }
         gScoreHiTitle.SendMessage("setImage", data.scorehititle);

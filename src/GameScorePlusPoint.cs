@@ -112,7 +112,7 @@ public class GameScorePlusPoint : MonoBehaviour
         for (int i = 0; i < ITEM_SCORE_PLUS; i++)
         {
             // Finds the digit count, e.g. 350 reaches zero at i=2 and uses POSITION_SCORE_PLUS[2].
-            wSuji = wSuji / NUMBER_PLUS;
+            wSuji = wSuji / 10;
             if (wSuji == 0)
             {
                 transform.localPosition = POSITION_SCORE_PLUS[i];
@@ -142,8 +142,8 @@ public class GameScorePlusPoint : MonoBehaviour
             }
             else
             {
-                wKeta = wSuji % NUMBER_PLUS;
-                wSuji = wSuji / NUMBER_PLUS;
+                wKeta = wSuji % 10;
+                wSuji = wSuji / 10;
                 gScorePlus[i].SendMessage("setImage", wKeta);
                 gScorePlus[i].renderer.enabled = true;
             }

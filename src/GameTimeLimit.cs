@@ -141,16 +141,16 @@ public class GameTimeLimit : MonoBehaviour {
 		//--- 画像を取得
 		m		= data.time / 60;
 		s4		= data.time - m * 60;
-		s2		= s4 / TIME_COLON;		
-		s3		= s4 % TIME_COLON;
+		s2		= s4 / 10;		
+		s3		= s4 % 10;
 
 		//--- 緊急時対応
-		if ( data.time <= 10) {
+		if ( data.time <= GameConst.TIME_DANGER) {
 			m	+= 22;
 			s1	+= 22;
 			s2	+= 22;
 			s3	+= 22;
-		} else if ( data.time <= 30) {
+		} else if ( data.time <= GameConst.TIME_ATTENTION) {
 			m	+= 11;
 			s1	+= 11;
 			s2	+= 11;

@@ -24,7 +24,7 @@ public class MenuStageComboData : MonoBehaviour {
 	void setData(int c){
 		// Zero shows as two hyphens and 10 or more as two digits, so both take the shifted
 		// position; only 1 to 9 stay at the origin.
-		if(c == 0 || (int)c/10 > 0){
+		if(c == 0 || c/10 > 0){
 			gComboKeta.transform.localPosition = POSITION_COMBO_KETA[1];
 		}else{
 			gComboKeta.transform.localPosition = POSITION_COMBO_KETA[0];

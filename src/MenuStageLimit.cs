@@ -53,7 +53,7 @@ public class MenuStageLimit : MonoBehaviour {
 			// Only the first digit depends on the time: it is time/60 - 4, so 300 seconds gives 1.
 			// The other digits are fixed at 6, 0 and 0, which gives 1600 for 300. This holds only
 			// for the time values the stage data uses.
-			number = (int)time / 60 - 4;
+			number = time / 60 - 4;
 			break;
 		case 1:
 			number = 6;

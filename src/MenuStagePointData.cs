@@ -7,8 +7,7 @@ public class MenuStagePointData : MonoBehaviour {
 
 	private const int ITEM_POINT_NUMBER = 9;	// スコアのケタ数(3ケタ区切り)
 	/// <summary>
-	/// Commas use image 10, and 10 is also the base for splitting digits, because digit images run
-	/// 0 to 9.
+	/// Commas use image 10.
 	/// </summary>
 	private const int NUMBER_COMMA = 10;				// コンマの画像番号
 	private const int NUMBER_HYPHEN = 11;				// ハイフンの画像番号
@@ -75,8 +74,8 @@ public class MenuStagePointData : MonoBehaviour {
 					if(i == 3 || i == 7){
 						gPointNumber[i].SendMessage("setImage",NUMBER_COMMA);
 					}else{
-						wNum = w%NUMBER_COMMA;
-						w /= NUMBER_COMMA;
+						wNum = w%10;
+						w /= 10;
 
 						gPointNumber[i].SendMessage("setImage",wNum);
 					}

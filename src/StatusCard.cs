@@ -78,7 +78,7 @@ public class StatusCard
 		combo++;
 		comboanime++;
 		
-		if(combo > 99) combo=99;
+		if(combo > GameConst.MAX_RECIPE_COMBO) combo=GameConst.MAX_RECIPE_COMBO;
 		if(maxcombo<combo) maxcombo=combo;
 		
 	}
