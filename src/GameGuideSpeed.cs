@@ -24,8 +24,8 @@ public class GameGuideSpeed : MonoBehaviour {
      */
     void init() {
         // The game starts at normal speed, so normal shows selected and accel shows idle.
-        gSpeedNormal.SendMessage("setImage",2);
-        gSpeedAccel.SendMessage("setImage",0);
+        gSpeedNormal.SendMessage("setImage",GameConst.SPEED_SELECT);
+        gSpeedAccel.SendMessage("setImage",GameConst.SPEED_NONE);
     }
 
 
@@ -33,14 +33,14 @@ public class GameGuideSpeed : MonoBehaviour {
      * マウスが通常速度に乗ったとき
      */
     void setMouseOverSpeedNormal() {
-        gSpeedNormal.SendMessage("setImage",1);
+        gSpeedNormal.SendMessage("setImage",GameConst.SPEED_OVER);
     }
 
     /**
      * マウスが加速に乗ったとき
      */
     void setMouseOverSpeedAccel() {
-        gSpeedAccel.SendMessage("setImage",1);
+        gSpeedAccel.SendMessage("setImage",GameConst.SPEED_OVER);
     }
 
     /**
@@ -48,30 +48,30 @@ public class GameGuideSpeed : MonoBehaviour {
      */
     void setMouseRemoveSpeedNormal() {
         // Leaving a button always sets idle (0), even if that button was the selected one.
-        gSpeedNormal.SendMessage("setImage",0);
+        gSpeedNormal.SendMessage("setImage",GameConst.SPEED_NONE);
     }
 
     /**
      * マウスが外れたとき
      */
     void setMouseRemoveSpeedAccel() {
-        gSpeedAccel.SendMessage("setImage",0);
+        gSpeedAccel.SendMessage("setImage",GameConst.SPEED_NONE);
     }
 
     /**
      * 通常スピードに設定
      */
     void setSpeedNormal() {
-        gSpeedNormal.SendMessage("setImage",2);
-        gSpeedAccel.SendMessage("setImage",0);
+        gSpeedNormal.SendMessage("setImage",GameConst.SPEED_SELECT);
+        gSpeedAccel.SendMessage("setImage",GameConst.SPEED_NONE);
     }
 
     /**
      * 加速スピードに設定
      */
     void setSpeedAccel() {
-        gSpeedNormal.SendMessage("setImage",0);
-        gSpeedAccel.SendMessage("setImage",2);
+        gSpeedNormal.SendMessage("setImage",GameConst.SPEED_NONE);
+        gSpeedAccel.SendMessage("setImage",GameConst.SPEED_SELECT);
     }
 
     /**
@@ -79,7 +79,7 @@ public class GameGuideSpeed : MonoBehaviour {
      */
     void over() {
         // At game end the display returns to normal speed as selected.
-        gSpeedNormal.SendMessage("setImage",2);
-        gSpeedAccel.SendMessage("setImage",0);
+        gSpeedNormal.SendMessage("setImage",GameConst.SPEED_SELECT);
+        gSpeedAccel.SendMessage("setImage",GameConst.SPEED_NONE);
     }
 }

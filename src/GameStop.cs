@@ -83,7 +83,7 @@ public class GameStop : ManagerGameMonoBehaviour
         kStop.start();
         //キー操作スタート
         //selectStop初期化
-        data.selectStop = 0;
+        data.selectStop = GameConst.STOP_REGAME;
 
         gStopWaku.SendMessage("setStopInAfter", data.selectStop);
         //selectStop初期化
@@ -100,13 +100,13 @@ public class GameStop : ManagerGameMonoBehaviour
     {
         if (data.endresult == 0)
         {
-            // endresult 0, from resume or cancel, goes to scene 4; any other value goes to scene
-            // 8.
-            manager.managerScene(4);
+            // endresult 0, from resume or cancel, goes to the restart scene; any other value goes to
+            // the out scene.
+            manager.managerScene(GameConst.SCENE_RESTART);
         }
         else
         {
-            manager.managerScene(8);
+            manager.managerScene(GameConst.SCENE_OUT);
         }
     }
     //ストップメニューアウト
@@ -115,14 +115,14 @@ public class GameStop : ManagerGameMonoBehaviour
     {
         switch (s)
         {
-        case 0:
+        case GameConst.STOP_REGAME:
             // Item 0 resumes; items 1 and 2 end the round with results 5 and 4.
             data.endresult = 0;
             break;
-        case 1:
+        case GameConst.STOP_RESTART:
             data.endresult = 5;
             break;
-        case 2:
+        case GameConst.STOP_REMENU:
             data.endresult = 4;
             break;
         }
@@ -148,7 +148,7 @@ public class GameStop : ManagerGameMonoBehaviour
 
         if (bMoveSelect != data.selectStop)
         {
-            audio.PlayOneShot(sound[1]);
+            audio.PlayOneShot(sound[GameConst.SE_STOP_MOVE]);
             gStopWaku.SendMessage("changeSelect", data.selectStop);
         }
 
@@ -159,15 +159,15 @@ public class GameStop : ManagerGameMonoBehaviour
             // Input is turned off first so the choice cannot be taken again while the out
             // animation plays.
             bKeyMouse = false;
-            audio.PlayOneShot(sound[0]);
+            audio.PlayOneShot(sound[GameConst.SE_STOP_SELECT]);
             selectStopMenu(data.selectStop);
         }
         else if ((mStop.mouseCancel() == true) || (kStop.keyCancel() == true))
         {
             bKeyMouse = false;
-            audio.PlayOneShot(sound[0]);
+            audio.PlayOneShot(sound[GameConst.SE_STOP_SELECT]);
             // Cancel acts like choosing item 0, whatever is selected.
-            selectStopMenu(0);
+            selectStopMenu(GameConst.STOP_REGAME);
         }
         //マウス操作
     }

@@ -8,11 +8,8 @@ public class GameStopWakuData : ImageMonoBehaviour {
 	//---------------------------------------------
 	// イメージ
 	//---------------------------------------------
-	private int WAKU_NORMAL;
-	/// <summary>
-	/// WAKU_NORMAL is never assigned, so it keeps the default 0; the selected image is 1.
-	/// </summary>
-	private int WAKU_SELECT	= 1;
+	private const int WAKU_NORMAL	= 0;
+	private const int WAKU_SELECT	= 1;
 
 	//---------------------------------------------
 	// オブジェクト

@@ -67,8 +67,8 @@ public class GameTimeTrable : ImageMonoBehaviour {
 		
 		animation.Play( ANIME_NAME);
 		
-		// The sound plays on start only when data.scene is 2.
-		if ( data.scene == 2) {
+		// The sound plays on start only for a repeated trouble turn.
+		if ( data.scene == GameConst.GAME_RETRABLE) {
 			audio.PlayOneShot( sound);
 		}
 	}

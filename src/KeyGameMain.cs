@@ -128,7 +128,7 @@ public class KeyGameMain : KeyAction {
 				//--- 2回目
 				if ( game.frame.extend) {
 					//--- 縦
-					for( int i=0; i<5; i++ ){
+					for( int i=0; i<GameConst.FOOD_BELT_Y; i++ ){
 						//--- 現在位置と選択位置を入れ替え
 						wFood						= game.belt[game.frame.x,i];
 						game.belt[game.frame.x,i]	= game.belt[game.frame.sx,i];
@@ -186,14 +186,14 @@ public class KeyGameMain : KeyAction {
 	/// Returns false when speed 0 is already selected, so the key cannot select it again.
 	/// </summary>
 	public bool keySpeedNormal () {
-		if ( game.selectSpeed == 0) {
+		if ( game.selectSpeed == GameConst.GUIDE_SPEED_NORMAL) {
 			return false;
 		}
 		return keyGroupLeft();
 	}
 
 	public bool keySpeedAccel () {
-		if ( game.selectSpeed == 1) {
+		if ( game.selectSpeed == GameConst.GUIDE_SPEED_ACCEL) {
 			return false;
 		}
 		return keyGroupRight();

@@ -40,9 +40,9 @@ public class KeyGameStop : KeyAction {
 		switch ( direction) {
 			case UP :
 				//--- 上移動
-				if ( game.selectStop == 0) {
+				if ( game.selectStop == GameConst.STOP_REGAME) {
 					if ( loop) {
-						game.selectStop	= 2;
+						game.selectStop	= GameConst.STOP_REMENU;
 					}
 				} else {
 					game.selectStop--;
@@ -50,9 +50,9 @@ public class KeyGameStop : KeyAction {
 				break;
 			case DOWN :
 				//--- 下移動
-				if ( game.selectStop == 2) {
+				if ( game.selectStop == GameConst.STOP_REMENU) {
 					if ( loop) {
-						game.selectStop	= 0;
+						game.selectStop	= GameConst.STOP_REGAME;
 					}
 				} else {
 					game.selectStop++;

@@ -19,20 +19,20 @@ public class KeyMenuHowto : KeyAction {
 
 	protected override void moveSelect(bool loop, int direction) {
 		switch (direction) {
-		case 0:
+		case UP:
 			// Stops at the ends unless loop is set, then wraps 0 to 6 and back.
-			if (menu.selectHowto == 0) {
+			if (menu.selectHowto == MenuConst.HOWTO_START) {
 				if (loop) {
-					menu.selectHowto = 6;
+					menu.selectHowto = MenuConst.HOWTO_END;
 				}
 			} else {
 				menu.selectHowto--;
 			}
 			break;
-		case 1:
-			if (menu.selectHowto == 6) {
+		case DOWN:
+			if (menu.selectHowto == MenuConst.HOWTO_END) {
 				if (loop) {
-					menu.selectHowto = 0;
+					menu.selectHowto = MenuConst.HOWTO_START;
 				}
 			} else {
 				menu.selectHowto++;

@@ -19,20 +19,20 @@ public class KeyMenuMain : KeyAction {
 	
 	protected override void moveSelect(bool loop, int direction) {
 		switch (direction) {
-		case 0:
+		case UP:
 			// Stops at the ends unless loop is set, then wraps around.
-			if (menu.selectMain == 0) {
+			if (menu.selectMain == MenuConst.MAIN_STAGE) {
 				if (loop) {
-					menu.selectMain = 4;
+					menu.selectMain = MenuConst.MAIN_END;
 				}
 			} else {
 				menu.selectMain--;
 			}
 			break;
-		case 1:
-			if (menu.selectMain == 4) {
+		case DOWN:
+			if (menu.selectMain == MenuConst.MAIN_END) {
 				if (loop) {
-					menu.selectMain = 0;
+					menu.selectMain = MenuConst.MAIN_STAGE;
 				}
 			} else {
 				menu.selectMain++;

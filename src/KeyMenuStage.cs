@@ -22,7 +22,7 @@ public class KeyMenuStage : KeyAction {
 	protected override void moveSelect(bool loop, int direction) {
 		switch (direction) {
 		// Horizontal moves jump by 5 to the other column, wrapping only when loop is set.
-		case 2:
+		case LEFT:
 			if (menu.selectStage < 5) {
 				if (loop) {
 					menu.selectStage += 5;
@@ -31,7 +31,7 @@ public class KeyMenuStage : KeyAction {
 				menu.selectStage -= 5;
 			}
 			break;
-		case 3:
+		case RIGHT:
 			if (menu.selectStage >= 5) {
 				if (loop) {
 					menu.selectStage -= 5;
@@ -40,7 +40,7 @@ public class KeyMenuStage : KeyAction {
 				menu.selectStage += 5;
 			}
 			break;
-		case 0:
+		case UP:
 			// Vertical moves stay within a column; with loop, 0 goes to 4 and 5 goes to 9, and
 			// back.
 			if (menu.selectStage == 0 || menu.selectStage == 5) {
@@ -51,7 +51,7 @@ public class KeyMenuStage : KeyAction {
 				menu.selectStage--;
 			}
 			break;
-		case 1:
+		case DOWN:
 			if (menu.selectStage == 4 || menu.selectStage == 9) {
 				if (loop) {
 					menu.selectStage -= 4;

@@ -130,7 +130,7 @@ public class MenuManager : ImageMonoBehaviour
 		gStaff.SendMessage( "setManager", this );
 
 		gGameData = GameObject.Find( "GameData" );
-		common = gGameData.GetComponent<CommonData>() as CommonData;
+		common = gGameData.GetComponent<CommonData>();
 	}
 
 	void	changeMenu()		{

@@ -5,8 +5,8 @@ using UnityEngine;
 /// </summary>
 public class MenuStageComboWaku : ImageMonoBehaviour {
 
-	private int WAKU_NO = 1;
-	private int WAKU_FOOD;
+	private const int WAKU_NO = 1;
+	private const int WAKU_FOOD = 0;
 
 	private GameObject gComboFood;
 

@@ -5,11 +5,8 @@ using UnityEngine;
 /// </summary>
 public class MenuStageSweetWaku : ImageMonoBehaviour
 {
-	/// <summary>
-	/// Left at its default of 0, so the normal frame is image 0 and the selected frame is image 1.
-	/// </summary>
-	private int WAKU_NORMAL;
-	private int WAKU_SELECT = 1;
+	private const int WAKU_NORMAL = 0;
+	private const int WAKU_SELECT = 1;
 	
 	GameObject gSweet;
 

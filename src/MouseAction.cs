@@ -34,8 +34,8 @@ public class MouseAction {
 
 
 	public MouseAction(){
-		ml = 0;
-		mr = 0;
+		ml = MOUSE_NONE;
+		mr = MOUSE_NONE;
 		mouse = new int[ITEM_MOUSE_DOWN];
 	}
 
@@ -58,8 +58,8 @@ public class MouseAction {
 		bMouse.x = pMouse.x;
 		bMouse.y = pMouse.y;		
 
-		ml = 0;
-		mr = 0;
+		ml = MOUSE_NONE;
+		mr = MOUSE_NONE;
 
 	}
 

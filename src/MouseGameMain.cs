@@ -64,47 +64,47 @@ public class MouseGameMain : MouseAction {
 		}
 		// The normal-speed button reacts only while accelerated (selectSpeed 1), and the accel
 		// button only at normal speed (selectSpeed 0), so only the inactive choice can be hovered.
-		if (data.selectSpeed == 1 && rect_speed_normal.isRect(0,0, pMouse.x, pMouse.y)) {
+		if (data.selectSpeed == GameConst.GUIDE_SPEED_ACCEL && rect_speed_normal.isRect(0,0, pMouse.x, pMouse.y)) {
 			data.overSpeedNormal = true;
 		} else {
 			data.overSpeedNormal = false;
 		}
-		if (data.selectSpeed == 0 && rect_speed_accel.isRect(0,0, pMouse.x, pMouse.y)) {
+		if (data.selectSpeed == GameConst.GUIDE_SPEED_NORMAL && rect_speed_accel.isRect(0,0, pMouse.x, pMouse.y)) {
 			data.overSpeedAccel = true;
 		} else {
 			data.overSpeedAccel = false;
 		}
 		//---サウンド、ボタンリリース、ループカウント処理
 		if (data.overGuide) {
-			if (ml == 0 && Input.GetMouseButtonDown(0)) {
+			if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
 				ml = MOUSE_PRESS_GUIDE;
-			} else if (Input.GetMouseButtonUp(0)) {
-				ml = 0;
+			} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+				ml = MOUSE_NONE;
 			}
 		} else if (data.overSpeedNormal) {
-			if (ml == 0 && Input.GetMouseButtonDown(0)) {
+			if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
 				ml = MOUSE_PRESS_SPEED_NORMAL;
-			} else if (Input.GetMouseButtonUp(0)) {
-				ml = 0;
+			} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+				ml = MOUSE_NONE;
 			}
 		} else if (data.overSpeedAccel) {
-			if (ml == 0 && Input.GetMouseButtonDown(0)) {
+			if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
 				ml = MOUSE_PRESS_SPEED_ACCEL;
-			} else if (Input.GetMouseButtonUp(0)) {
-				ml = 0;
+			} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+				ml = MOUSE_NONE;
 			}
 		} else {
 			// A left press counts for the belt only when the pointer is over a frame cell; a release
 			// counts anywhere.
-			if (isLeftClick(move) && ml == 0 && Input.GetMouseButtonDown(0)) {
-				ml = 1;
-			} else if (Input.GetMouseButtonUp(0)) {
-				ml = 0;
+			if (isLeftClick(move) && ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
+				ml = MOUSE_PRESS;
+			} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+				ml = MOUSE_NONE;
 			}
-			if(mr == 0 && Input.GetMouseButtonDown(1)){
-				mr = 1;
-			} else if(Input.GetMouseButtonUp(1)){
-				mr = 0;
+			if(mr == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_RIGHT)){
+				mr = MOUSE_PRESS;
+			} else if(Input.GetMouseButtonUp(MOUSE_RIGHT)){
+				mr = MOUSE_NONE;
 			}
 		}
 	}
@@ -165,8 +165,8 @@ public class MouseGameMain : MouseAction {
 		wFood = 0;
 		if (isMouseControl())
 			return;
-		if (ml == 1) {
-			ml = 2;
+		if (ml == MOUSE_PRESS) {
+			ml = MOUSE_PRESS_AFTER;
 			if (data.frame.select) {
 				// Extended selection swaps whole columns x and sx across all 5 rows.
 				if (data.frame.extend) { //---全行移動
@@ -185,22 +185,22 @@ public class MouseGameMain : MouseAction {
 				gFood.SendMessage("changeFood");
 				data.frame.clearSelect();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[3]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_CHANGE]);
 			} else {
 				data.frame.setSelet();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[2]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_SELECT]);
 			}
-		} else if (mr == 1) {
-			mr = 2;
+		} else if (mr == MOUSE_PRESS) {
+			mr = MOUSE_PRESS_AFTER;
 			if (data.frame.select) {
 				data.frame.clearSelect();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[4]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_CANCEL]);
 			} else {
 				data.frame.changeSelect();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[12]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_FRAME_CHANGE]);
 			}
 		}
 	}
@@ -211,8 +211,8 @@ public class MouseGameMain : MouseAction {
 	public bool mouseStop() {
 		if (isMouseControl())
 			return false;
-		if (ml == 11) {
-			ml = 2;
+		if (ml == MOUSE_PRESS_GUIDE) {
+			ml = MOUSE_PRESS_AFTER;
 			return true;
 		}
 		return false;
@@ -225,8 +225,8 @@ public class MouseGameMain : MouseAction {
 	public bool mouseSpeedNormal() {
 		if (isMouseControl())
 			return false;
-		if (ml == 21) {
-			ml = 0;
+		if (ml == MOUSE_PRESS_SPEED_NORMAL) {
+			ml = MOUSE_NONE;
 			data.overSpeedNormal = false;
 			return true;
 		}
@@ -236,8 +236,8 @@ public class MouseGameMain : MouseAction {
 	public bool mouseSpeedAccel() {
 		if (isMouseControl())
 			return false;
-		if (ml == 22) {
-			ml = 0;
+		if (ml == MOUSE_PRESS_SPEED_ACCEL) {
+			ml = MOUSE_NONE;
 			data.overSpeedAccel = false;
 			return true;
 		}

@@ -34,8 +34,8 @@ public class MouseMenuMain : MouseAction
 		if (isLeftClick()) {
 			// A left press only counts while the cursor is over an entry, so clicks elsewhere
 			// never confirm.
-			if (ml == 0 && Input.GetMouseButtonDown(0)) ml = 1;
-			else if (Input.GetMouseButtonUp(0)) ml = 0;
+			if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) ml = MOUSE_PRESS;
+			else if (Input.GetMouseButtonUp(MOUSE_LEFT)) ml = MOUSE_NONE;
 		}
 	}
 	
@@ -79,9 +79,9 @@ public class MouseMenuMain : MouseAction
 	{
 		if (isMouseControl()) return false;
 		
-		if (ml == 1) {
+		if (ml == MOUSE_PRESS) {
 			// Moving to 2 consumes the click so one press confirms only once.
-			ml = 2;
+			ml = MOUSE_PRESS_AFTER;
 			return true;
 		}
 		return false;

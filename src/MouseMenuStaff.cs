@@ -19,8 +19,8 @@ public class MouseMenuStaff : MouseAction
 	protected override void mouseActionDetail()
 	{
 		// 右クリック
-		if (mr == 0 && Input.GetMouseButtonDown(1)) mr = 1;
-		else if (Input.GetMouseButtonUp(1)) mr = 0;
+		if (mr == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_RIGHT)) mr = MOUSE_PRESS;
+		else if (Input.GetMouseButtonUp(MOUSE_RIGHT)) mr = MOUSE_NONE;
 	}
 	
 	/*-------------------------------------------
@@ -32,8 +32,8 @@ public class MouseMenuStaff : MouseAction
 		// released.
 		if (isMouseControl()) return false;
 		
-		if (mr == 1) {
-			mr = 2;
+		if (mr == MOUSE_PRESS) {
+			mr = MOUSE_PRESS_AFTER;
 			return true;
 		}
 		return false;

@@ -87,8 +87,8 @@ public class OpeningManager : MonoBehaviour
 
 		// Mouse
 		theFirst = true;
-		// Skip input stays off until the frames start, and only when the screen was entered by
-		// keyboard.
+		// Skip input stays off until the frames start, and is enabled only when the opening was
+		// entered from the menu.
 		bKeyMouse = false;
 		mOpening.setData(common);
 		mOpening.start();
@@ -132,7 +132,7 @@ public class OpeningManager : MonoBehaviour
 		case SCENE_FADE_IN:
 			gBlack.SendMessage("startAnimeFadeIn");
 			// キーボードから来た
-			if (common.forscreen == 2) {
+			if (common.forscreen == MenuConst.MENU) {
 				gOpeningGuide.renderer.enabled = true;
 				gOpeningGuide.animation.Play("opening_guide_in");
 			}
@@ -145,8 +145,7 @@ public class OpeningManager : MonoBehaviour
 			gOpeningFirst[0].SendMessage("startAnimeOpeningPart");
 			gOpeningFirst[1].SendMessage("startAnimeOpeningFirst");
 			// キーボードから来たら
-			if (common.forscreen == 2) {
-				// Skip is only enabled when forscreen is 2.
+			if (common.forscreen == MenuConst.MENU) {
 				bKeyMouse = true;
 			}
 			break;
@@ -251,7 +250,7 @@ public class OpeningManager : MonoBehaviour
 			gOpeningMessage.renderer.enabled = false;
 			break;
 		default:
-			// Steps 0 and 2 both show message 0; after that each message step moves to the next
+			// Step 2 shows message 0; after that each message step moves to the next
 			// image.
 			if (mScene > 2) iMessage++;
 			gOpeningMessage.SendMessage("startAnimeMessage", iMessage);

@@ -32,8 +32,7 @@ public class OpeningWaku1: ManagerOpeningMonoBehaviour
 	
 	void startAnimeWaku1()
 	{
-		// Plays the same clip named by ANIME_NAME.
-		animation.Play("opening_waku1");
+		animation.Play(ANIME_NAME);
 	}
 	
 	void eventEndAnimeWaku1()

@@ -75,7 +75,7 @@ public class TitleManager : MonoBehaviour
 			// Cleared right away so the logo only starts once per bMessageOK signal.
 			common.bMessageOK = false;
 			// The whole sequence waits for bMessageOK from shared data.
-			managerScene(0);
+			managerScene(SCENE_LOGO);
 		}
 		
 		// 実行判定
